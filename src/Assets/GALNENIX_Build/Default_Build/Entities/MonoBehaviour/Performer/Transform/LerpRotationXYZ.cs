@@ -1,0 +1,32 @@
+using UnityEngine;
+using Galnenix;
+
+[AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Transform/Lerp Towards XYZ")]
+[GalnenixLogicMenu("Performer/Component/Transform/Lerp Towards XYZ")]
+public class LerpRotationXYZ : AbstractTransformPerformer
+{
+    #region Animator-Inspector-Fields
+    /// <summary>
+    /// ##OwnerRequired:True##
+    /// </summary>
+    [SerializeField]
+    private Vector3 rotationToLerpToward = Vector3.zero;
+    [SerializeField]
+    private float speed = 1.0f;
+    #endregion
+    #region All-Other-Fields
+    private Vector3 positionToStartFrom = Vector3.zero;
+    #endregion
+    #region Methods
+    protected override TriggerResult Trigger(Transform transformToAffect)
+    {
+        if (transformToAffect != null)
+        {
+            positionToStartFrom = transformToAffect.eulerAngles;
+            transformToAffect.LerpRotation(positionToStartFrom, rotationToLerpToward, UnityEngine.Time.deltaTime * speed);
+            return new TriggerResult(this, 0f, true);
+        }
+        return new TriggerResult(this, 0f, false);
+    }
+    #endregion
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace Galnenix
+{
+    [System.Serializable]
+    public class MoveToRotation : MoveTo
+    {
+        public float MagnitudeDelta;
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+internal class VisibleUpdateEvent: AbstractVisibleEvent
+{
+    public void Update()
+    {
+        ActivateEvent();
+    }
+}

@@ -1,0 +1,44 @@
+using Galnenix;
+using UnityEngine;
+
+/// <summary>
+/// Modifies JointSpring properties of a HingeJoint.
+/// </summary>
+[AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Joint/Hinge Joint/Variables/Change Hinge Joint Spring")]
+[GalnenixLogicMenu("Performer/Component/Joint/Hinge Joint/Variables/Change Hinge Joint Spring")]
+public class ChangeHingeJointSpring : AbstractHingeJointEntity
+{
+	/// <summary>
+	/// <inheritdoc cref="JointSpring.spring"/>
+	/// </summary>
+	public float Spring;
+	/// <summary>
+	/// <inheritdoc cref="JointSpring.damper"/>
+	/// </summary>
+	public float Damper;
+	/// <summary>
+	/// <inheritdoc cref="JointSpring.targetPosition"/>
+	/// </summary>
+	public float TargetPosition;
+
+	/// <inheritdoc cref="AbstractHingeJointEntity.Trigger"/>
+	/// <remarks>
+	/// <para><inheritdoc cref="JointSpring.damper"/></para>
+	/// <para><inheritdoc cref="JointSpring.spring"/></para>
+	/// <para><inheritdoc cref="JointSpring.targetPosition"/></para>
+	/// </remarks>
+	protected override TriggerResult Trigger(HingeJoint hingeJoint)
+	{
+		if(hingeJoint)
+		{
+			JointSpring joint = hingeJoint.spring;
+			joint.damper = Damper;
+			joint.spring = Spring;
+			joint.targetPosition = TargetPosition;
+			hingeJoint.spring = joint;
+			return new TriggerResult(this, 0, true);
+		}
+
+		return new TriggerResult(this, 0, false);
+	}
+}

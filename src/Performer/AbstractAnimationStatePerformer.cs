@@ -1,0 +1,34 @@
+using Galnenix;
+using UnityEngine;
+
+public abstract class AbstractAnimationStatePerformer : Performer
+{
+	[SerializeField] private Animation AnimationsToUse = null;
+	
+	[SerializeField] private string[] animationNames = new string[0];
+	
+	protected abstract TriggerResult Trigger(AnimationState state, object value = null);
+	
+	protected override TriggerResult OnActivatedByTrigger(object value = null)
+	{
+		if(animationNames.IsNullOrEmpty() || AnimationsToUse == null)
+		{
+			return new TriggerResult(this, 0, true);
+		}
+		else
+		{
+			TriggerResult overAllTriggerResult = new TriggerResult(this, 0, true);
+		
+			foreach(string animationName in animationNames)
+			{
+				AnimationState animation = AnimationsToUse[animationName];
+		
+				if(animation != null)
+				{
+					overAllTriggerResult.AddResult(Trigger(animation, value));
+				}
+			}
+			return overAllTriggerResult;
+		}
+	}
+}

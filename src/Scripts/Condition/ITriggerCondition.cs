@@ -1,0 +1,4 @@
+public interface ITriggerCondition
+{
+	bool OnTriggerCollision( UnityEngine.Collider collider, bool tagInside );
+}

@@ -1,0 +1,14 @@
+using System.Collections;
+using UnityEngine;
+
+namespace Galnenix
+{
+	public interface IApplicationMessage
+	{
+		IEnumerator OnApplicationPause();
+
+		void OnApplicationFocus();
+
+		void OnApplicationQuit();
+	}
+}

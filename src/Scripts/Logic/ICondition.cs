@@ -1,0 +1,9 @@
+namespace Galnenix
+{
+	public interface ICondition
+	{
+		bool IsConditionMet();
+
+		void SetCondition( bool isConditionMet );
+	}
+}

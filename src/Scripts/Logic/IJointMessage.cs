@@ -1,0 +1,7 @@
+namespace Galnenix
+{
+	public interface IJointMessage
+	{
+		void OnJointBreak( float breakForce );
+	}
+}

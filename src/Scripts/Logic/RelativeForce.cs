@@ -1,0 +1,9 @@
+namespace Galnenix
+{
+	[System.Serializable]
+	public enum RelativeForce
+	{
+		Self,
+		World
+	}
+}
