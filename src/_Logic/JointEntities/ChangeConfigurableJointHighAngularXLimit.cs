@@ -2,7 +2,7 @@ using UnityEngine;
 
 [AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Joint/Configurable Joint/Variables/Change Configurable Joint High Angular X Limit")]
 [Galnenix.GalnenixLogicMenu("Performer/Component/Joint/Configurable Joint/Variables/Change Configurable Joint High Angular X Limit")]
-public class ChangeConfigurableJointHighAngularXLimit : AbstractChangeConfigurableJointSoftJointLimit
+public class ChangeConfigurableJointHighAngularXLimit : Galnenix.AbstractChangeConfigurableJointSoftJointLimit
 {
     protected override void SetConfigurableJointSoftJointLimit(ConfigurableJoint configurableJoint, Galnenix.SoftJointLimit softJointLimit)
     {

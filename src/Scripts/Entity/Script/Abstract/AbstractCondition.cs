@@ -14,6 +14,17 @@ public abstract class AbstractCondition : Entity, ICondition
 
     protected bool IsConditionMetDebug = false;
 
+	/// <summary>
+	/// Whether or not the condition is satisfied.
+	/// </summary>
+	public bool IsSatisfied
+	{
+		get
+		{
+            return IsConditionSatisfied();
+		}
+	}
+
     protected override TriggerResult OnActivatedByTrigger(object value = null)
     {
         return new TriggerResult(this);

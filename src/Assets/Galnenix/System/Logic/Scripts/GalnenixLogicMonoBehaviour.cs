@@ -13,8 +13,8 @@ public class GalnenixLogicMonoBehaviour : MonoBehaviour
     }
     public float YPosition
     {
-        get { return GalnenixLogicProperties.XPosition; }
-        set { GalnenixLogicProperties.XPosition = value; }
+        get { return GalnenixLogicProperties.YPosition; }
+        set { GalnenixLogicProperties.YPosition = value; }
     }
     public string Comment
     {

@@ -26,7 +26,7 @@ public abstract class Performer : Entity
     {
         IsSuccessful = result.IsSuccessful;
 
-        if (gameObject.active && result.IsSuccessful)
+        if (gameObject.active)
         {
             StartCoroutine(TriggerGameObjects(result, value));
         }

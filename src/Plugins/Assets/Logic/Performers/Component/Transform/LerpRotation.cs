@@ -31,7 +31,7 @@ public class LerpRotation : AbstractTransformPerformer
 	{
 		if(transformToAffect != null && RotationToLerpToward)
 		{
-			startingRotation = RotationToLerpToward.rotation;
+			startingRotation = transformToAffect.rotation;
 			transformToAffect.LerpRotation(startingRotation, RotationToLerpToward.rotation, Time.deltaTime * Speed);
 			
 			return new TriggerResult(this, 0.0f, true);

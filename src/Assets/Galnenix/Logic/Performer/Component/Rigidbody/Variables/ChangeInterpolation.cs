@@ -4,11 +4,11 @@ using UnityEngine;
 [Galnenix.GalnenixLogicMenu("Performer/Component/Rigidbody/Variables/Change Interpolation", Galnenix.GalnenixLogicEntityNotification.New)]
 public class ChangeInterpolation : AbstractRigidbodyPerformer
 {
-	public Vector3 InertiaTensor = Vector3.zero;
+	public RigidbodyInterpolation Interpolation = RigidbodyInterpolation.None;
 
     protected override Galnenix.TriggerResult Trigger(Rigidbody target)
     {
-        target.inertiaTensor = InertiaTensor;
+        target.interpolation = Interpolation;
         return new Galnenix.TriggerResult(this);
     }
 }

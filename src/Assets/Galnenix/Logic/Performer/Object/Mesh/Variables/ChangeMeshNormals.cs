@@ -1,4 +1,5 @@
 using UnityEngine;
+using Galnenix;
 
 [AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Object/Mesh/Variables/Change Mesh Normals")]
 [Galnenix.GalnenixLogicMenu("Performer/Object/Mesh/Variables/Change Mesh Normals")]

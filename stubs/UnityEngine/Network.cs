@@ -1,0 +1,113 @@
+// A stand-in for the Unity engine: the network as plain state that the host sets. There are
+// no sockets: players are added by the host, and instantiating or destroying acts locally.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum NetworkConnectionError
+	{
+		NoError = 0,
+		ConnectionFailed = 15
+	}
+
+	public enum NetworkLogLevel
+	{
+		Off,
+		Informational,
+		Full = 3
+	}
+
+	public enum MasterServerEvent
+	{
+		RegistrationFailedGameName,
+		RegistrationSucceeded = 4
+	}
+
+	public struct NetworkMessageInfo
+	{
+	}
+
+	/// <summary>A connected player, with the pings the host gives it and the groups it sends and receives.</summary>
+	public class NetworkPlayer
+	{
+		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>(), Receiving = new Dictionary<int, bool>();
+		public int averagePing, lastPing;
+		public bool rpcsRemoved, objectsDestroyed;
+
+		public bool IsSendingEnabled(int group) { return !Sending.ContainsKey(group) || Sending[group]; }
+		public bool IsReceivingEnabled(int group) { return !Receiving.ContainsKey(group) || Receiving[group]; }
+	}
+
+	public static class Network
+	{
+		static readonly List<NetworkPlayer> Players = new List<NetworkPlayer>();
+		internal static readonly Dictionary<int, bool> GroupSending = new Dictionary<int, bool>();
+
+		public static string connectionTesterIP, natFacilitatorIP, proxyIP, proxyPassword;
+		public static int connectionTesterPort, natFacilitatorPort, proxyPort, maxConnections, levelPrefix;
+		public static float sendRate;
+		public static bool useProxy, isMessageQueueRunning, havePublicAddress;
+		public static NetworkLogLevel logLevel;
+
+		static Network()
+		{
+			Reset();
+		}
+
+		public static NetworkPlayer[] connections
+		{
+			get { return Players.ToArray(); }
+		}
+
+		/// <summary>The host connects a player.</summary>
+		public static NetworkPlayer AddConnection(int averagePing, int lastPing)
+		{
+			var player = new NetworkPlayer { averagePing = averagePing, lastPing = lastPing };
+			Players.Add(player);
+			return player;
+		}
+
+		public static void CloseConnection(NetworkPlayer target, bool sendDisconnectionNotification)
+		{
+			Players.Remove(target);
+		}
+
+		public static int GetAveragePing(NetworkPlayer player) { return player.averagePing; }
+		public static int GetLastPing(NetworkPlayer player) { return player.lastPing; }
+		public static bool HavePublicAddress() { return havePublicAddress; }
+		public static void SetLevelPrefix(int prefix) { levelPrefix = prefix; }
+		public static void RemoveRPCs(NetworkPlayer player) { player.rpcsRemoved = true; }
+		public static void DestroyPlayerObjects(NetworkPlayer player) { player.objectsDestroyed = true; }
+		public static void SetSendingEnabled(int group, bool enabled) { GroupSending[group] = enabled; }
+		public static void SetSendingEnabled(NetworkPlayer player, int group, bool enabled) { player.Sending[group] = enabled; }
+		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { player.Receiving[group] = enabled; }
+
+		public static bool IsSendingEnabled(int group)
+		{
+			return !GroupSending.ContainsKey(group) || GroupSending[group];
+		}
+
+		public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
+		{
+			return Object.Instantiate(prefab, position, rotation);
+		}
+
+		public static void Destroy(GameObject gameObject)
+		{
+			Object.Destroy(gameObject);
+		}
+
+		internal static void Reset()
+		{
+			Players.Clear();
+			GroupSending.Clear();
+			connectionTesterIP = natFacilitatorIP = proxyIP = "127.0.0.1";
+			proxyPassword = string.Empty;
+			connectionTesterPort = natFacilitatorPort = proxyPort = maxConnections = levelPrefix = 0;
+			sendRate = 15;
+			useProxy = havePublicAddress = false;
+			isMessageQueueRunning = true;
+			logLevel = NetworkLogLevel.Off;
+		}
+	}
+}
