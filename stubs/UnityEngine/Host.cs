@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine: the host's frame loop. Each frame runs Start, FixedUpdate,
-// Update, the coroutines and LateUpdate, destroys what was destroyed, then advances the clock
+// Update, the coroutines, LateUpdate and OnGUI, destroys what was destroyed, then advances the clock
 // by a fixed step, so that a run repeats exactly.
 using System.Collections;
 using System.Collections.Generic;
@@ -27,6 +27,7 @@ namespace UnityEngine
 					if (coroutine.Ready)
 						coroutine.Step();
 				Run("LateUpdate");
+				Run("OnGUI");
 				Input.EndFrame();
 				foreach (var obj in ToDestroy.ToArray())
 					Object.DestroyImmediate(obj);
