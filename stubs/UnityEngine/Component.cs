@@ -90,7 +90,7 @@ namespace UnityEngine
 				Call("OnEnable");
 		}
 
-		/// <summary>Calls the named method, public or not, with the value when it takes one.</summary>
+		/// <summary>Calls the named method, public or not, with the value when it takes one; runs it as a coroutine when it is one.</summary>
 		internal void Call(string methodName, object value = null)
 		{
 			var method = Find(GetType(), methodName);
@@ -98,7 +98,9 @@ namespace UnityEngine
 				return;
 			try
 			{
-				method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value });
+				var routine = method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value }) as IEnumerator;
+				if (routine != null)
+					StartCoroutine(routine);
 			}
 			catch (TargetInvocationException exception)
 			{

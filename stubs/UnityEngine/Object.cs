@@ -78,9 +78,9 @@ namespace UnityEngine
 			{
 				foreach (var child in gameObject.transform.Children.ToArray())
 					DestroyImmediate(child.gameObject);
+				gameObject.transform.parent = null;
 				foreach (var component in gameObject.Components.ToArray())
 					DestroyImmediate(component);
-				gameObject.transform.parent = null;
 				Host.GameObjects.Remove(gameObject);
 			}
 			var behaviour = obj as MonoBehaviour;
