@@ -2,6 +2,7 @@
 // the end-of-frame destruction and the null test of destroyed objects that Unity gives.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -79,7 +80,7 @@ namespace UnityEngine
 				foreach (var child in gameObject.transform.Children.ToArray())
 					DestroyImmediate(child.gameObject);
 				gameObject.transform.parent = null;
-				foreach (var component in gameObject.Components.ToArray())
+				foreach (var component in Enumerable.Reverse(gameObject.Components.ToArray()))
 					DestroyImmediate(component);
 				Host.GameObjects.Remove(gameObject);
 			}
