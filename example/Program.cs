@@ -50,7 +50,7 @@ static class Program
 		cooldown.GameObjectsToTriggerWhenTrue = new[] { jump };
 		cooldown.GameObjectsToTriggerWhenFalse = new[] { warn };
 		var volume = Inactive("Jump Pad");
-		volume.AddComponent<BoxCollider>().isTrigger = true;
+		volume.AddComponent<BoxCollider>();
 		var enter = volume.AddComponent<OnTagTriggerEnterEvent>();
 		enter.TagsToCheck = new[] { "Player" };
 		enter.GameObjectsToTrigger = new[] { cooldownObject };

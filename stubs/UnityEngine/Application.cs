@@ -55,9 +55,7 @@ namespace UnityEngine
 	public enum ThreadPriority
 	{
 		Low,
-		BelowNormal,
-		Normal,
-		High
+		BelowNormal
 	}
 
 	public static class Time

@@ -4,9 +4,7 @@ namespace UnityEngine
 {
 	public enum AudioVelocityUpdateMode
 	{
-		Auto,
-		Fixed,
-		Dynamic
+		Auto
 	}
 
 	public class AudioClip : Object

@@ -121,8 +121,7 @@ namespace UnityEngine
 			var primitive = new GameObject(type.ToString());
 			primitive.AddComponent<Renderer>();
 			primitive.AddComponent(type == PrimitiveType.Sphere ? typeof(SphereCollider)
-				: type == PrimitiveType.Capsule || type == PrimitiveType.Cylinder ? typeof(CapsuleCollider)
-				: type == PrimitiveType.Cube ? typeof(BoxCollider) : typeof(MeshCollider));
+				: type == PrimitiveType.Cube ? typeof(BoxCollider) : typeof(CapsuleCollider));
 			return primitive;
 		}
 
@@ -158,7 +157,6 @@ namespace UnityEngine
 		Sphere,
 		Capsule,
 		Cylinder,
-		Cube,
-		Plane
+		Cube
 	}
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> GameObjects = new List<GameObject>();
 		internal static readonly List<Object> ToDestroy = new List<Object>();
-		internal static readonly List<Object> Kept = new List<Object>();
 		internal static int Frame;
 
 		/// <summary>Runs the given number of frames.</summary>
@@ -49,7 +48,6 @@ namespace UnityEngine
 		{
 			GameObjects.Clear();
 			ToDestroy.Clear();
-			Kept.Clear();
 			Shader.Created.Clear();
 			Frame = 0;
 			Time.Reset();

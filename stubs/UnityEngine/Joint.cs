@@ -4,23 +4,20 @@ namespace UnityEngine
 	public enum ConfigurableJointMotion
 	{
 		Locked,
-		Limited,
-		Free
+		Limited
 	}
 
 	public enum JointDriveMode
 	{
 		None,
 		Position,
-		Velocity,
-		PositionAndVelocity
+		Velocity
 	}
 
 	public enum JointProjectionMode
 	{
 		None,
-		PositionOnly,
-		PositionAndRotation
+		PositionAndRotation = 2
 	}
 
 	public enum RotationDriveMode

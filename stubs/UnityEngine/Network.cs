@@ -12,15 +12,12 @@ namespace UnityEngine
 
 	public enum NetworkLogLevel
 	{
-		Off,
-		Informational,
-		Full = 3
+		Off
 	}
 
 	public enum MasterServerEvent
 	{
-		RegistrationFailedGameName,
-		RegistrationSucceeded = 4
+		RegistrationFailedGameName
 	}
 
 	public struct NetworkMessageInfo
@@ -30,12 +27,10 @@ namespace UnityEngine
 	/// <summary>A connected player, with the pings the host gives it and the groups it sends and receives.</summary>
 	public class NetworkPlayer
 	{
-		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>(), Receiving = new Dictionary<int, bool>();
+		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>();
 		public int averagePing, lastPing;
-		public bool rpcsRemoved, objectsDestroyed;
 
 		public bool IsSendingEnabled(int group) { return !Sending.ContainsKey(group) || Sending[group]; }
-		public bool IsReceivingEnabled(int group) { return !Receiving.ContainsKey(group) || Receiving[group]; }
 	}
 
 	public static class Network
@@ -44,7 +39,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<int, bool> GroupSending = new Dictionary<int, bool>();
 
 		public static string connectionTesterIP, natFacilitatorIP, proxyIP, proxyPassword;
-		public static int connectionTesterPort, natFacilitatorPort, proxyPort, maxConnections, levelPrefix;
+		public static int connectionTesterPort, natFacilitatorPort, proxyPort, maxConnections;
 		public static float sendRate;
 		public static bool useProxy, isMessageQueueRunning, havePublicAddress;
 		public static NetworkLogLevel logLevel;
@@ -75,12 +70,13 @@ namespace UnityEngine
 		public static int GetAveragePing(NetworkPlayer player) { return player.averagePing; }
 		public static int GetLastPing(NetworkPlayer player) { return player.lastPing; }
 		public static bool HavePublicAddress() { return havePublicAddress; }
-		public static void SetLevelPrefix(int prefix) { levelPrefix = prefix; }
-		public static void RemoveRPCs(NetworkPlayer player) { player.rpcsRemoved = true; }
-		public static void DestroyPlayerObjects(NetworkPlayer player) { player.objectsDestroyed = true; }
+		// Nothing is sent or received here: level prefixes, buffered RPCs and remote objects have nothing to act on.
+		public static void SetLevelPrefix(int prefix) { }
+		public static void RemoveRPCs(NetworkPlayer player) { }
+		public static void DestroyPlayerObjects(NetworkPlayer player) { }
+		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { }
 		public static void SetSendingEnabled(int group, bool enabled) { GroupSending[group] = enabled; }
 		public static void SetSendingEnabled(NetworkPlayer player, int group, bool enabled) { player.Sending[group] = enabled; }
-		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { player.Receiving[group] = enabled; }
 
 		public static bool IsSendingEnabled(int group)
 		{
@@ -103,7 +99,7 @@ namespace UnityEngine
 			GroupSending.Clear();
 			connectionTesterIP = natFacilitatorIP = proxyIP = "127.0.0.1";
 			proxyPassword = string.Empty;
-			connectionTesterPort = natFacilitatorPort = proxyPort = maxConnections = levelPrefix = 0;
+			connectionTesterPort = natFacilitatorPort = proxyPort = maxConnections = 0;
 			sendRate = 15;
 			useProxy = havePublicAddress = false;
 			isMessageQueueRunning = true;

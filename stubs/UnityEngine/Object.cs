@@ -97,9 +97,9 @@ namespace UnityEngine
 			obj.destroyed = true;
 		}
 
+		/// <summary>Keeps the object when a level loads: there is one level here, so nothing is unloaded.</summary>
 		public static void DontDestroyOnLoad(Object target)
 		{
-			Host.Kept.Add(target);
 		}
 
 		/// <summary>The public and [SerializeField] fields of a component, as the engine serializes them.</summary>

@@ -12,38 +12,23 @@ namespace UnityEngine
 
 	public enum CollisionDetectionMode
 	{
-		Discrete,
-		Continuous,
-		ContinuousDynamic
+		Discrete
 	}
 
 	public enum RigidbodyInterpolation
 	{
-		None,
-		Interpolate,
-		Extrapolate
+		None
 	}
 
 	public enum RigidbodyConstraints
 	{
-		None = 0,
-		FreezePositionX = 2,
-		FreezePositionY = 4,
-		FreezePositionZ = 8,
-		FreezeRotationX = 16,
-		FreezeRotationY = 32,
-		FreezeRotationZ = 64,
-		FreezePosition = 14,
-		FreezeRotation = 112,
-		FreezeAll = 126
+		None
 	}
 
 	public enum PhysicMaterialCombine
 	{
 		Average,
-		Multiply,
-		Minimum,
-		Maximum
+		Multiply
 	}
 
 	public class Rigidbody : Component
@@ -168,7 +153,6 @@ namespace UnityEngine
 	{
 		PhysicMaterial instance;
 
-		public bool isTrigger;
 		public PhysicMaterial sharedMaterial;
 
 		/// <summary>The collider's own material: a copy of the shared one, made when first asked for.</summary>

@@ -16,32 +16,23 @@ namespace UnityEngine
 
 	public enum DepthTextureMode
 	{
-		None,
-		Depth,
-		DepthNormals
+		None
 	}
 
 	public enum RenderingPath
 	{
-		UsePlayerSettings,
-		VertexLit,
-		Forward,
-		DeferredLighting
+		UsePlayerSettings
 	}
 
 	public enum LightShadows
 	{
-		None,
-		Hard,
-		Soft
+		None
 	}
 
 	public enum LightType
 	{
 		Spot,
-		Directional,
-		Point,
-		Area
+		Point = 2
 	}
 
 	public enum FogMode
@@ -54,15 +45,12 @@ namespace UnityEngine
 	public enum AnisotropicFiltering
 	{
 		Disable,
-		Enable,
-		ForceEnable
+		Enable
 	}
 
 	public enum ScaleMode
 	{
-		StretchToFill,
-		ScaleAndCrop,
-		ScaleToFit
+		StretchToFill
 	}
 
 	public struct LayerMask
@@ -98,7 +86,6 @@ namespace UnityEngine
 		public RenderingPath renderingPath;
 		public RenderTexture targetTexture;
 		public bool orthographic;
-		internal Shader ReplacementShader;
 
 		/// <summary>The enabled camera tagged "MainCamera" on an active GameObject.</summary>
 		public static Camera main
@@ -127,14 +114,14 @@ namespace UnityEngine
 				field.SetValue(this, field.GetValue(other));
 		}
 
+		/// <summary>Renders with another shader: nothing is rendered here.</summary>
 		public void SetReplacementShader(Shader shader, string replacementTag)
 		{
-			ReplacementShader = shader;
 		}
 
+		/// <summary>Renders with the objects' own shaders again: nothing is rendered here.</summary>
 		public void ResetReplacementShader()
 		{
-			ReplacementShader = null;
 		}
 
 		public void ResetAspect()
@@ -220,18 +207,13 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		readonly Color[] pixels;
-		readonly int width;
-
 		public Texture2D(int width, int height)
 		{
-			this.width = width;
-			pixels = new Color[width * height];
 		}
 
+		/// <summary>Colours a pixel: the texture is only drawn by the GUI, which draws nothing here.</summary>
 		public void SetPixel(int x, int y, Color color)
 		{
-			pixels[y * width + x] = color;
 		}
 
 		/// <summary>Uploads the pixels to the graphics card: there is none here.</summary>

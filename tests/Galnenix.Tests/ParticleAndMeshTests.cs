@@ -47,7 +47,7 @@ public class ParticleAndMeshTests : Scene
 			v.GameObjectsToTrigger = new[] { triangles.gameObject };
 		});
 		var bounds = Make<RecalculateBoundsOfMesh>(b => b.MeshsToAffect = new[] { combined });
-		var moved = new Matrix4x4 { m00 = 1, m11 = 1, m22 = 1, m33 = 1, m23 = 2 };
+		var moved = new Matrix4x4 { m00 = 1, m11 = 1, m22 = 1, m23 = 2 };
 		var combine = Make<CombineMeshes>(c =>
 		{
 			c.CombineInstance = new[] { new CombineInstance { mesh = triangle, transform = Matrix4x4.identity }, new CombineInstance { mesh = triangle, transform = moved } };
