@@ -24,7 +24,7 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>A connected player, with the pings the host gives it and the groups it sends and receives.</summary>
+	/// <summary>A connected player, with the pings the host gives it and the groups it sends.</summary>
 	public class NetworkPlayer
 	{
 		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>();
@@ -36,7 +36,6 @@ namespace UnityEngine
 	public static class Network
 	{
 		static readonly List<NetworkPlayer> Players = new List<NetworkPlayer>();
-		internal static readonly Dictionary<int, bool> GroupSending = new Dictionary<int, bool>();
 
 		public static string connectionTesterIP, natFacilitatorIP, proxyIP, proxyPassword;
 		public static int connectionTesterPort, natFacilitatorPort, proxyPort, maxConnections;
@@ -75,12 +74,12 @@ namespace UnityEngine
 		public static void RemoveRPCs(NetworkPlayer player) { }
 		public static void DestroyPlayerObjects(NetworkPlayer player) { }
 		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { }
-		public static void SetSendingEnabled(int group, bool enabled) { GroupSending[group] = enabled; }
 		public static void SetSendingEnabled(NetworkPlayer player, int group, bool enabled) { player.Sending[group] = enabled; }
 
-		public static bool IsSendingEnabled(int group)
+		public static void SetSendingEnabled(int group, bool enabled)
 		{
-			return !GroupSending.ContainsKey(group) || GroupSending[group];
+			foreach (var player in Players)
+				player.Sending[group] = enabled;
 		}
 
 		public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
@@ -96,7 +95,6 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			Players.Clear();
-			GroupSending.Clear();
 			connectionTesterIP = natFacilitatorIP = proxyIP = "127.0.0.1";
 			proxyPassword = string.Empty;
 			connectionTesterPort = natFacilitatorPort = proxyPort = maxConnections = 0;

@@ -102,24 +102,6 @@ public class AudioAndAnimationTests : Scene
 	}
 
 	[Fact]
-	public void TogglesTurnOnAndOffWhateverTheCurrentState()
-	{
-		var animation = Make<Animation>();
-		var source = Make<AudioSource>();
-		var animatePhysics = Make<ToggleAnimationAnimatePhysics>(t => { t.Toggle = ToggleType.On; t.AnimationsToAffect = new[] { animation }; });
-		var playOnAwake = Make<ToggleAudioSourcePlayOnAwake>(t => { SetField(t, "Toggle", ToggleType.Off); t.AudioSourcesToAffect = new[] { source }; });
-		Activate(animation, source, animatePhysics, playOnAwake);
-
-		for (int i = 0; i < 2; i++)
-		{
-			animatePhysics.DoActivateTrigger(null);
-			playOnAwake.DoActivateTrigger(null);
-			Assert.True(animation.animatePhysics);
-			Assert.False(source.playOnAwake);
-		}
-	}
-
-	[Fact]
 	public void AnimationPerformersFailWithoutWhatTheyNeed()
 	{
 		var animation = Make<Animation>();

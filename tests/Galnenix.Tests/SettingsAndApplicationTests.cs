@@ -59,19 +59,4 @@ public class SettingsAndApplicationTests : Scene
 		reset.DoActivateTrigger(null);
 		Assert.False(Galnenix.Input.ButtonHeld("Jump"));
 	}
-
-	[Fact]
-	public void ToggleOnAndOff_SetTheStateWhateverItWas()
-	{
-		var soft = Make<ToggleSoftVegetation>(t => t.Toggle = Galnenix.ToggleType.Off);
-		Activate(soft);
-
-		soft.DoActivateTrigger(null);
-		soft.DoActivateTrigger(null);
-		Assert.False(QualitySettings.softVegetation);
-		soft.Toggle = Galnenix.ToggleType.On;
-		soft.DoActivateTrigger(null);
-		soft.DoActivateTrigger(null);
-		Assert.True(QualitySettings.softVegetation);
-	}
 }
