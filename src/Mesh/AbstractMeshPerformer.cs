@@ -14,6 +14,7 @@ namespace Galnenix
                 var nextResult = Trigger(mesh);
                 result.IsSuccessful &= nextResult.IsSuccessful;
                 result.TimeToExecute += nextResult.TimeToExecute;
+                result.YieldInstruction = nextResult.YieldInstruction ?? result.YieldInstruction;
             }
             return result;
         }

@@ -121,13 +121,14 @@ public class CameraAndLightTests : Scene
 	}
 
 	[Fact]
-	public void ColorTransitionsBlendEachColourOverTheirTime()
+	public void ColorTransitionsBlendEachColourOverTheirTimeThenChain()
 	{
 		var material = new Material((Shader)null) { color = new Color(1, 0, 0) };
 		var mesh = new Mesh { colors = new[] { Color.black, Color.white } };
-		var toBlue = Make<TransitionMaterialColor>(t => { t.Color = new Color(0, 0, 1); t.TransitionTime = 2; t.MaterialsToAffect = new[] { material }; });
-		var meshColors = Make<TransitionMeshColors>(t => { t.MeshColors = new[] { Color.white, Color.black }; t.TransitionTime = 2; t.MeshsToAffect = new[] { mesh }; });
-		Activate(toBlue, meshColors);
+		var done = Make<EntityConduit>();
+		var toBlue = Make<TransitionMaterialColor>(t => { t.Color = new Color(0, 0, 1); t.TransitionTime = 2; t.MaterialsToAffect = new[] { material }; t.GameObjectsToTrigger = new[] { done.gameObject }; });
+		var meshColors = Make<TransitionMeshColors>(t => { t.MeshColors = new[] { Color.white, Color.black }; t.TransitionTime = 2; t.MeshsToAffect = new[] { mesh }; t.GameObjectsToTrigger = new[] { done.gameObject }; });
+		Activate(done, toBlue, meshColors);
 
 		toBlue.DoActivateTrigger(null);
 		meshColors.DoActivateTrigger(null);
@@ -136,9 +137,12 @@ public class CameraAndLightTests : Scene
 		Assert.Equal(new Color(0.75f, 0, 0.25f), material.color);
 		Assert.Equal(new[] { new Color(0.25f, 0.25f, 0.25f), new Color(0.75f, 0.75f, 0.75f) }, mesh.colors);
 		Host.RunUntil(2f);
+		Assert.Equal(0, Count(done));
 		Host.RunFrames(1);
 		Assert.Equal(new Color(0, 0, 1), material.color);
 		Assert.Equal(new[] { Color.white, Color.black }, mesh.colors);
+		// Each chain waits for its transition to end.
+		Assert.Equal(2, Count(done));
 	}
 
 	[Fact]

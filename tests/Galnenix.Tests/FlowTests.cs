@@ -118,16 +118,19 @@ public class FlowTests : Scene
 	}
 
 	[Fact]
-	public void TriggerResult_AddResult_AndsSuccessAndSumsWaits()
+	public void TriggerResult_AddResult_AndsSuccessSumsWaitsAndHandsOnTheYield()
 	{
 		var self = Make<EntityConduit>();
 		var result = new TriggerResult(self, 1);
 		result.AddResult(new TriggerResult(self, 0.5f));
 		Assert.True(result.IsSuccessful);
 		result.AddResult(new TriggerResult(self, 0.25f, false));
+		var wait = new WaitForSeconds(1);
+		result.AddResult(new TriggerResult(self, wait));
 		result.AddResult(new TriggerResult(self));
 		Assert.False(result.IsSuccessful);
 		Assert.Equal(1.75f, result.TimeToExecute);
+		Assert.Same(wait, result.YieldInstruction);
 	}
 
 	[Fact]

@@ -66,6 +66,7 @@ namespace Galnenix
         {
             IsSuccessful &= result.IsSuccessful;
             TimeToExecute += result.TimeToExecute;
+            YieldInstruction = result.YieldInstruction ?? YieldInstruction;
         }
     }
 }

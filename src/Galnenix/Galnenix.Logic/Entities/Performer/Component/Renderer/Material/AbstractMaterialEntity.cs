@@ -27,6 +27,7 @@ public abstract class AbstractMaterialEntity : Performer
 			var result = Trigger(material);
 			returnResult.IsSuccessful &= result.IsSuccessful;
 			returnResult.TimeToExecute += result.TimeToExecute;
+			returnResult.YieldInstruction = result.YieldInstruction ?? returnResult.YieldInstruction;
 		}
 
 		return returnResult;
