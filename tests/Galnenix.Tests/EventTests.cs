@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -17,11 +16,6 @@ public class EventTests : Scene
 				set(e);
 		});
 		return target;
-	}
-
-	static int[] Counts(params GalnenixLogicMonoBehaviour[] targets)
-	{
-		return targets.Select(Count).ToArray();
 	}
 
 	[Fact]

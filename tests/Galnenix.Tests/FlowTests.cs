@@ -5,11 +5,6 @@ using Xunit;
 
 public class FlowTests : Scene
 {
-	static int[] Counts(params GalnenixLogicMonoBehaviour[] targets)
-	{
-		return targets.Select(Count).ToArray();
-	}
-
 	[Fact]
 	public void J9_ChainingConduitsAndDelays()
 	{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -66,6 +67,20 @@ public abstract class Scene
 	protected static int Count(GalnenixLogicMonoBehaviour entity)
 	{
 		return entity.GetProperties().ExecuteCount;
+	}
+
+	/// <summary>How many times each entity or event has run.</summary>
+	protected static int[] Counts(params GalnenixLogicMonoBehaviour[] entities)
+	{
+		return entities.Select(Count).ToArray();
+	}
+
+	/// <summary>An inactive GameObject's Transform placed at a point.</summary>
+	protected static Transform Point(float x, float y, float z)
+	{
+		var point = Object("Point").transform;
+		point.position = new Vector3(x, y, z);
+		return point;
 	}
 
 	/// <summary>What the engine's log printed while the action ran.</summary>

@@ -5,13 +5,6 @@ using Xunit;
 
 public class TransformTests : Scene
 {
-	static Transform Point(float x, float y, float z)
-	{
-		var point = Object("Point").transform;
-		point.position = new Vector3(x, y, z);
-		return point;
-	}
-
 	[Fact]
 	public void J23_Placement()
 	{
