@@ -14,11 +14,7 @@ namespace Galnenix
 		/// <returns>The Transform itself, a Component's or a GameObject's Transform, or null for anything else.</returns>
 		public static Transform GetTransform(this object value)
 		{
-			var component = value as Component;
-			if (component != null)
-				return component.transform;
-
-			var gameObject = value as GameObject;
+			var gameObject = value.GetGameObject();
 			return gameObject != null ? gameObject.transform : null;
 		}
 	}
