@@ -19,7 +19,12 @@ namespace UnityEngine
 
 	public enum WrapMode
 	{
-		Default
+		Default = 0,
+		Once = 1,
+		Clamp = 1,
+		Loop = 2,
+		PingPong = 4,
+		ClampForever = 8
 	}
 
 	public class AnimationClip : Object

@@ -49,13 +49,55 @@ namespace UnityEngine
 
 	public enum SystemLanguage
 	{
-		English
+		Afrikaans,
+		Arabic,
+		Basque,
+		Belarusian,
+		Bulgarian,
+		Catalan,
+		Chinese,
+		Czech,
+		Danish,
+		Dutch,
+		English,
+		Estonian,
+		Faroese,
+		Finnish,
+		French,
+		German,
+		Greek,
+		Hebrew,
+		Hugarian,
+		Icelandic,
+		Indonesian,
+		Italian,
+		Japanese,
+		Korean,
+		Latvian,
+		Lithuanian,
+		Norwegian,
+		Polish,
+		Portuguese,
+		Romanian,
+		Russian,
+		SerboCroatian,
+		Slovak,
+		Slovenian,
+		Spanish,
+		Swedish,
+		Thai,
+		Turkish,
+		Ukrainian,
+		Vietnamese,
+		Unknown
 	}
 
 	public enum ThreadPriority
 	{
-		Low,
-		BelowNormal
+		Low = 0,
+		BelowNormal = 1,
+		Normal = 2,
+		High = 4
 	}
 
 	public static class Time

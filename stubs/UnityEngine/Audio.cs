@@ -4,7 +4,9 @@ namespace UnityEngine
 {
 	public enum AudioVelocityUpdateMode
 	{
-		Auto
+		Auto,
+		Fixed,
+		Dynamic
 	}
 
 	public class AudioClip : Object

@@ -100,6 +100,8 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
+			if (!isActive)
+				return;
 			foreach (var behaviour in Components.OfType<MonoBehaviour>().ToArray())
 				behaviour.Call(methodName, value);
 		}
@@ -121,7 +123,7 @@ namespace UnityEngine
 			var primitive = new GameObject(type.ToString());
 			primitive.AddComponent<Renderer>();
 			primitive.AddComponent(type == PrimitiveType.Sphere ? typeof(SphereCollider)
-				: type == PrimitiveType.Cube ? typeof(BoxCollider) : typeof(CapsuleCollider));
+				: type == PrimitiveType.Cube ? typeof(BoxCollider) : type == PrimitiveType.Plane ? typeof(MeshCollider) : typeof(CapsuleCollider));
 			return primitive;
 		}
 
@@ -157,6 +159,7 @@ namespace UnityEngine
 		Sphere,
 		Capsule,
 		Cylinder,
-		Cube
+		Cube,
+		Plane
 	}
 }

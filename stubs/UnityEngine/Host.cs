@@ -1,6 +1,6 @@
 // A stand-in for the Unity engine: the host's frame loop. Each frame runs Start, FixedUpdate,
-// Update, the coroutines, LateUpdate and OnGUI, destroys what was destroyed, then advances the clock
-// by a fixed step, so that a run repeats exactly.
+// Update, the coroutines, LateUpdate and OnGUI, destroys what was destroyed, closes the
+// connections that were closed, then advances the clock by a fixed step, so that a run repeats exactly.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +31,7 @@ namespace UnityEngine
 				foreach (var obj in ToDestroy.ToArray())
 					Object.DestroyImmediate(obj);
 				ToDestroy.Clear();
+				Network.EndFrame();
 				Frame++;
 				Time.Advance();
 			}

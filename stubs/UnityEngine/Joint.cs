@@ -4,20 +4,23 @@ namespace UnityEngine
 	public enum ConfigurableJointMotion
 	{
 		Locked,
-		Limited
+		Limited,
+		Free
 	}
 
 	public enum JointDriveMode
 	{
 		None,
 		Position,
-		Velocity
+		Velocity,
+		PositionAndVelocity
 	}
 
 	public enum JointProjectionMode
 	{
 		None,
-		PositionAndRotation = 2
+		PositionOnly,
+		PositionAndRotation
 	}
 
 	public enum RotationDriveMode

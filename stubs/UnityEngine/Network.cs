@@ -12,7 +12,9 @@ namespace UnityEngine
 
 	public enum NetworkLogLevel
 	{
-		Off
+		Off = 0,
+		Informational = 1,
+		Full = 3
 	}
 
 	public enum MasterServerEvent
@@ -24,18 +26,19 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>A connected player, with the pings the host gives it and the groups it sends.</summary>
+	/// <summary>A connected player, with the pings the host gives it and the groups it sends and receives.</summary>
 	public class NetworkPlayer
 	{
-		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>();
+		internal readonly Dictionary<int, bool> Sending = new Dictionary<int, bool>(), Receiving = new Dictionary<int, bool>();
 		public int averagePing, lastPing;
 
 		public bool IsSendingEnabled(int group) { return !Sending.ContainsKey(group) || Sending[group]; }
+		public bool IsReceivingEnabled(int group) { return !Receiving.ContainsKey(group) || Receiving[group]; }
 	}
 
 	public static class Network
 	{
-		static readonly List<NetworkPlayer> Players = new List<NetworkPlayer>();
+		static readonly List<NetworkPlayer> Players = new List<NetworkPlayer>(), Closing = new List<NetworkPlayer>();
 
 		public static string connectionTesterIP, natFacilitatorIP, proxyIP, proxyPassword;
 		public static int connectionTesterPort, natFacilitatorPort, proxyPort, maxConnections;
@@ -53,6 +56,9 @@ namespace UnityEngine
 			get { return Players.ToArray(); }
 		}
 
+		/// <summary>The level prefix last set, where the host can read it.</summary>
+		public static int LevelPrefix { get; private set; }
+
 		/// <summary>The host connects a player.</summary>
 		public static NetworkPlayer AddConnection(int averagePing, int lastPing)
 		{
@@ -61,19 +67,27 @@ namespace UnityEngine
 			return player;
 		}
 
+		/// <summary>The player leaves the connections when the frame ends.</summary>
 		public static void CloseConnection(NetworkPlayer target, bool sendDisconnectionNotification)
 		{
-			Players.Remove(target);
+			Closing.Add(target);
+		}
+
+		internal static void EndFrame()
+		{
+			foreach (var player in Closing)
+				Players.Remove(player);
+			Closing.Clear();
 		}
 
 		public static int GetAveragePing(NetworkPlayer player) { return player.averagePing; }
 		public static int GetLastPing(NetworkPlayer player) { return player.lastPing; }
 		public static bool HavePublicAddress() { return havePublicAddress; }
-		// Nothing is sent or received here: level prefixes, buffered RPCs and remote objects have nothing to act on.
-		public static void SetLevelPrefix(int prefix) { }
+		public static void SetLevelPrefix(int prefix) { LevelPrefix = prefix; }
+		// Nothing is sent or received here: buffered RPCs and remote objects have nothing to act on.
 		public static void RemoveRPCs(NetworkPlayer player) { }
 		public static void DestroyPlayerObjects(NetworkPlayer player) { }
-		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { }
+		public static void SetReceivingEnabled(NetworkPlayer player, int group, bool enabled) { player.Receiving[group] = enabled; }
 		public static void SetSendingEnabled(NetworkPlayer player, int group, bool enabled) { player.Sending[group] = enabled; }
 
 		public static void SetSendingEnabled(int group, bool enabled)
@@ -95,6 +109,8 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			Players.Clear();
+			Closing.Clear();
+			LevelPrefix = 0;
 			connectionTesterIP = natFacilitatorIP = proxyIP = "127.0.0.1";
 			proxyPassword = string.Empty;
 			connectionTesterPort = natFacilitatorPort = proxyPort = maxConnections = 0;

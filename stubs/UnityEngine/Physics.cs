@@ -4,31 +4,46 @@ namespace UnityEngine
 {
 	public enum ForceMode
 	{
-		Force,
-		Acceleration,
-		Impulse,
-		VelocityChange
+		Force = 0,
+		Impulse = 1,
+		VelocityChange = 2,
+		Acceleration = 5
 	}
 
 	public enum CollisionDetectionMode
 	{
-		Discrete
+		Discrete,
+		Continuous,
+		ContinuousDynamic
 	}
 
 	public enum RigidbodyInterpolation
 	{
-		None
+		None,
+		Interpolate,
+		Extrapolate
 	}
 
 	public enum RigidbodyConstraints
 	{
-		None
+		None = 0,
+		FreezePositionX = 2,
+		FreezePositionY = 4,
+		FreezePositionZ = 8,
+		FreezeRotationX = 16,
+		FreezeRotationY = 32,
+		FreezeRotationZ = 64,
+		FreezePosition = 14,
+		FreezeRotation = 112,
+		FreezeAll = 126
 	}
 
 	public enum PhysicMaterialCombine
 	{
 		Average,
-		Multiply
+		Multiply,
+		Minimum,
+		Maximum
 	}
 
 	public class Rigidbody : Component

@@ -16,23 +16,31 @@ namespace UnityEngine
 
 	public enum DepthTextureMode
 	{
-		None
+		None,
+		Depth,
+		DepthNormals
 	}
 
 	public enum RenderingPath
 	{
-		UsePlayerSettings
+		UsePlayerSettings = -1,
+		VertexLit = 0,
+		Forward = 1,
+		DeferredLighting = 2
 	}
 
 	public enum LightShadows
 	{
-		None
+		None,
+		Hard,
+		Soft
 	}
 
 	public enum LightType
 	{
 		Spot,
-		Point = 2
+		Directional,
+		Point
 	}
 
 	public enum FogMode
@@ -45,7 +53,8 @@ namespace UnityEngine
 	public enum AnisotropicFiltering
 	{
 		Disable,
-		Enable
+		Enable,
+		ForceEnable
 	}
 
 	public enum ScaleMode
@@ -83,7 +92,7 @@ namespace UnityEngine
 		public DepthTextureMode depthTextureMode;
 		public float[] layerCullDistances = new float[32];
 		public Rect pixelRect = new Rect(0, 0, Screen.width, Screen.height);
-		public RenderingPath renderingPath;
+		public RenderingPath renderingPath = RenderingPath.UsePlayerSettings;
 		public RenderTexture targetTexture;
 		public bool orthographic;
 
@@ -114,14 +123,22 @@ namespace UnityEngine
 				field.SetValue(this, field.GetValue(other));
 		}
 
-		/// <summary>Renders with another shader: nothing is rendered here.</summary>
+		/// <summary>The replacement shader and tag last set, where the host can read them.</summary>
+		public Shader ReplacementShader { get; private set; }
+		public string ReplacementTag { get; private set; }
+
+		/// <summary>Keeps the shader and the tag to render with; nothing is rendered here.</summary>
 		public void SetReplacementShader(Shader shader, string replacementTag)
 		{
+			ReplacementShader = shader;
+			ReplacementTag = replacementTag;
 		}
 
 		/// <summary>Renders with the objects' own shaders again: nothing is rendered here.</summary>
 		public void ResetReplacementShader()
 		{
+			ReplacementShader = null;
+			ReplacementTag = null;
 		}
 
 		public void ResetAspect()

@@ -42,14 +42,17 @@ public class CameraAndLightTests : Scene
 		var camera = Make<Camera>();
 		var resetAspect = Make<ResetCameraAspectRatio>(r => r.CamerasToAffect = new[] { camera });
 		var copy = Make<CopyCameraFrom>(c => { c.CameraToCopyFrom = source; c.CamerasToAffect = new[] { camera }; c.GameObjectsToTrigger = new[] { resetAspect.gameObject }; });
-		var render = Make<RenderCamera>(r => r.CamerasToAffect = new[] { camera });
+		var shader = new Shader("Night vision");
+		var replace = Make<ReplaceCameraShader>(r => { r.Shader = shader; r.ReplacementTag = "RenderType"; r.CamerasToAffect = new[] { camera }; });
+		var reset = Make<ResetCameraReplacementShader>(r => r.CamerasToAffect = new[] { camera });
+		var render = Make<RenderCamera>(r => { r.CamerasToAffect = new[] { camera }; r.GameObjectsToTrigger = new[] { replace.gameObject }; });
 		var cubemap = Make<CameraRenderToCubemap>(c =>
 		{
 			c.CamerasToAffect = new[] { camera };
 			c.GameObjectsToTrigger = new[] { render.gameObject };
 			c.GameObjectsToTriggerWhenFailed = new[] { copy.gameObject };
 		});
-		Activate(source, camera, resetAspect, copy, render, cubemap);
+		Activate(source, camera, resetAspect, copy, replace, reset, render, cubemap);
 
 		// Without a cubemap to render into, the performer fails: copy, then reset the copied aspect.
 		cubemap.DoActivateTrigger(null);
@@ -62,6 +65,9 @@ public class CameraAndLightTests : Scene
 		Assert.True(cubemap.IsSuccessful);
 		Assert.Equal(1, Count(render));
 		Assert.Equal(1, Count(copy));
+		Assert.Equal((shader, "RenderType"), (camera.ReplacementShader, camera.ReplacementTag));
+		reset.DoActivateTrigger(null);
+		Assert.Null(camera.ReplacementShader);
 	}
 
 	[Fact]

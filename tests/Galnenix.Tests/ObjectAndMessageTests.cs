@@ -63,16 +63,18 @@ public class ObjectAndMessageTests : Scene
 		var top = Make<SaveGameEvent>();
 		var target = Add<SaveGameEvent>(Object("Target"));
 		var below = Add<SaveGameEvent>(Object("Below"));
+		var asleep = Add<SaveGameEvent>(Object("Asleep"));
 		target.transform.parent = top.transform;
 		below.transform.parent = target.transform;
 		var save = new Galnenix.Message { MethodName = "SaveGame" };
-		var send = Make<SendMessage>(s => { s.MessageToSend = save; s.GameObjectsToAffect.Add(target.gameObject); });
+		var send = Make<SendMessage>(s => { s.MessageToSend = save; s.GameObjectsToAffect.Add(target.gameObject); s.GameObjectsToAffect.Add(asleep.gameObject); });
 		var upwards = Make<SendMessageUpwards>(s => { s.MessageToSend = save; s.GameObjectsToAffect.Add(target.gameObject); });
 		var broadcast = Make<SendBroadcast>(s => { s.MessageToSend = save; s.GameObjectsToAffect.Add(target.gameObject); });
 		Activate(top, target, below, send, upwards, broadcast);
 
+		// A message reaches no GameObject that was never activated.
 		send.DoActivateTrigger(null);
-		Assert.Equal(new[] { 0, 1, 0 }, new[] { Count(top), Count(target), Count(below) });
+		Assert.Equal(new[] { 0, 1, 0, 0 }, Counts(top, target, below, asleep));
 		upwards.DoActivateTrigger(null);
 		Assert.Equal(new[] { 1, 2, 0 }, new[] { Count(top), Count(target), Count(below) });
 		broadcast.DoActivateTrigger(null);
