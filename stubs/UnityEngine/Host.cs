@@ -21,8 +21,7 @@ namespace UnityEngine
 				Run("Start", behaviour => !behaviour.started, behaviour => behaviour.started = true);
 				Run("FixedUpdate");
 				Run("Update");
-				foreach (var coroutine in GameObjects.Where(gameObject => gameObject.active).SelectMany(gameObject => gameObject.Components)
-					.OfType<MonoBehaviour>().SelectMany(behaviour => behaviour.Coroutines).ToArray())
+				foreach (var coroutine in Behaviours().SelectMany(behaviour => behaviour.Coroutines).ToArray())
 					if (coroutine.Ready)
 						coroutine.Step();
 				Run("LateUpdate");
@@ -61,13 +60,12 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Behaviours()
 		{
-			return GameObjects.Where(gameObject => gameObject.active)
-				.SelectMany(gameObject => gameObject.Components.OfType<MonoBehaviour>()).Where(behaviour => behaviour.Running);
+			return GameObjects.Where(gameObject => gameObject.active).SelectMany(gameObject => gameObject.Components.OfType<MonoBehaviour>());
 		}
 
 		static void Run(string message, System.Func<MonoBehaviour, bool> which = null, System.Action<MonoBehaviour> before = null)
 		{
-			foreach (var behaviour in Behaviours().ToArray())
+			foreach (var behaviour in Behaviours().Where(behaviour => behaviour.Running).ToArray())
 			{
 				if (!behaviour.Running || which != null && !which(behaviour) || message != "Start" && !behaviour.started)
 					continue;
