@@ -76,9 +76,9 @@ public class ObjectAndMessageTests : Scene
 		send.DoActivateTrigger(null);
 		Assert.Equal(new[] { 0, 1, 0, 0 }, Counts(top, target, below, asleep));
 		upwards.DoActivateTrigger(null);
-		Assert.Equal(new[] { 1, 2, 0 }, new[] { Count(top), Count(target), Count(below) });
+		Assert.Equal(new[] { 1, 2, 0 }, Counts(top, target, below));
 		broadcast.DoActivateTrigger(null);
-		Assert.Equal(new[] { 1, 3, 1 }, new[] { Count(top), Count(target), Count(below) });
+		Assert.Equal(new[] { 1, 3, 1 }, Counts(top, target, below));
 
 		send.MessageToSend = new Galnenix.Message { MethodName = "" };
 		Assert.False(send.DoActivateTrigger(null).IsSuccessful);
