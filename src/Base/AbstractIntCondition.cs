@@ -8,8 +8,8 @@ public abstract class AbstractIntCondition : AbstractCondition
 
     protected bool CheckInteger(int integerToCheck)
     {
-        if (integerToCheck < Maximum
-            && integerToCheck > Minimum)
+        if (integerToCheck <= Maximum
+            && integerToCheck >= Minimum)
         {
             return true;
         }

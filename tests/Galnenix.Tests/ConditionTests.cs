@@ -41,11 +41,11 @@ public class ConditionTests : Scene
 		var loaded = Make<LoadedLevel>(c => { c.Minimum = 1; c.Maximum = 5; });
 		Application.loadedLevel = 3;
 		Assert.True(Branch(loaded));
-		Application.loadedLevel = 5;
+		Application.loadedLevel = 6;
 		Assert.False(Branch(loaded));
 
 		var count = Make<LevelCount>(c => c.Minimum = 2);
-		Application.levelCount = 2;
+		Application.levelCount = 1;
 		Assert.False(Branch(count));
 		Application.levelCount = 4;
 		Assert.True(Branch(count));

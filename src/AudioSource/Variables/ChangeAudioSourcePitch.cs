@@ -6,7 +6,7 @@ namespace Galnenix
     public class ChangeAudioSourcePitch : AbstractAudioSourceEntity
     {
         [SerializeField]
-        private float pitch = 0f;
+        private float pitch = 1f;
         protected override TriggerResult Trigger(AudioSource audioSource)
         {
             if (audioSource != null)

@@ -23,7 +23,7 @@ namespace Galnenix
             return result;
         }
 
-        private void AffectChildren(Renderer target, TriggerResult result)
+        private void AffectChildren(Component target, TriggerResult result)
         {
             var transform = target.transform;
             int count = transform.GetChildCount();
@@ -32,6 +32,8 @@ namespace Galnenix
                 var child = transform.GetChild(i);
                 Renderer[] renderers = child.GetComponents<Renderer>();
                 result.AddResult(ToggleRenderer(renderers));
+                if (renderers.Length == 0)
+                    AffectChildren(child, result);
             }  
         }
 	}

@@ -27,6 +27,8 @@ public class SmoothStepRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
     {
         foreach (Transform position in positions)
         {
+            if (position == null)
+                continue;
             startPosition = rigidbodyToAffect.position;
             yield return StartCoroutine(Galnenix.Move.SmoothStepRigidbody(rigidbodyToAffect, startPosition, position.position, timeToTraverseBetween));
         }

@@ -26,6 +26,8 @@ public class CoserpRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
 	{
 		foreach(Transform transform in positions)
 		{
+			if(transform == null)
+				continue;
 			startPosition = rigidbodyToAffect.position;
 			yield return StartCoroutine(Move.CoserpRigidbody(rigidbodyToAffect, startPosition, transform.position,
 				timeToTraverseBetween));

@@ -30,6 +30,8 @@ public class LerpRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
 	{
 		foreach ( Transform toLerpTo in positions )
 		{
+			if ( toLerpTo == null )
+				continue;
 			startPosition = rigidbodyToAffect.position;
 			yield return StartCoroutine(Move.LerpRigidbody(rigidbodyToAffect, startPosition, toLerpTo.position, timeToTraverseBetween));
 		}

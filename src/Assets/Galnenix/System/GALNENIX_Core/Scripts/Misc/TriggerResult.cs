@@ -55,6 +55,7 @@ namespace Galnenix
         public TriggerResult(TriggerResult result)
             : this(result.Self, result.TimeToExecute, result.IsSuccessful)
         {
+            YieldInstruction = result.YieldInstruction;
         }
 
         /// <summary>

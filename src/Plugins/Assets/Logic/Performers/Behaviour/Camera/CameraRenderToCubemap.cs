@@ -17,7 +17,7 @@ public class CameraRenderToCubemap : AbstractCameraEntity
 	/// <summary>
 	/// The face mask.
 	/// </summary>
-	public int FaceMask; 
+	public int FaceMask = 63; 
 	protected override TriggerResult Trigger (Camera camera)
 	{
 		if(camera && camera.RenderToCubemap(Cubemap, FaceMask))

@@ -33,6 +33,8 @@ public class LerpTowardsOverTime : AbstractTransformPerformer
     {
         foreach (var target in positions)
         {
+            if (target == null)
+                continue;
             startPosition = transformToAffect.position;
 
             yield return StartCoroutine(Move.LerpTransform(transformToAffect, startPosition, target.position, timeToTraverseBetween));

@@ -46,6 +46,8 @@ public class SinerpRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
 	{
 		foreach (Transform pos in positions)
 		{
+			if (pos == null)
+				continue;
 			startPosition = rigidbodyToAffect.position;
 			
 			yield return StartCoroutine(

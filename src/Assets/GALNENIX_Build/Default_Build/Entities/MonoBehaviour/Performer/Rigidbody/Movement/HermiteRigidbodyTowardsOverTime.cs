@@ -40,6 +40,8 @@ public class HermiteRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
     {
         foreach (var transform in positions)
         {
+            if (transform == null)
+                continue;
             startPosition = rigidbodyToAffect.position;
 
             yield return StartCoroutine(Move.HermiteRigidbody(rigidbodyToAffect, startPosition, transform.position, timeToTraverseBetween));

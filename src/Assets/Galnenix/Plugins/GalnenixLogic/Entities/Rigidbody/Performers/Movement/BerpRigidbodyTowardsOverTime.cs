@@ -26,6 +26,8 @@ public class BerpRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
     {
         foreach (Transform position in positions)
         {
+            if (position == null)
+                continue;
             startPosition = rigidbodyToAffect.position;
             yield return StartCoroutine(Move.BerpRigidbody(rigidbodyToAffect, startPosition, position.position, timeToTraverseBetween));
         }
