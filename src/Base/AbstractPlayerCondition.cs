@@ -29,6 +29,10 @@ public abstract class AbstractPlayerCondition : AbstractIntCondition
                 NetworkPlayer player = Network.connections[playerId];
                 check &= CheckCondition(player);
             }          
+            else
+            {
+                check = false;
+            }
         }
 
         return check;

@@ -21,6 +21,8 @@ namespace UnityEngine
 		public bool mute, playOnAwake = true, bypassEffects;
 		public AudioVelocityUpdateMode velocityUpdateMode;
 		public bool isPlaying { get; private set; }
+		/// <summary>The volume scale of the last one shot played.</summary>
+		public float OneShotVolumeScale { get; private set; }
 
 		public void Play(ulong delay = 0)
 		{
@@ -30,6 +32,7 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
 			isPlaying |= clip != null;
+			OneShotVolumeScale = volumeScale;
 		}
 
 		public void Pause()

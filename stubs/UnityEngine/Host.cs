@@ -25,6 +25,7 @@ namespace UnityEngine
 					if (coroutine.Ready)
 						coroutine.Step();
 				Run("LateUpdate");
+				GUI.Drawn.Clear();
 				Run("OnGUI");
 				Input.EndFrame();
 				foreach (var obj in ToDestroy.ToArray())

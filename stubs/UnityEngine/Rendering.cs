@@ -256,13 +256,15 @@ namespace UnityEngine
 		public static int width = 640, height = 480;
 	}
 
-	/// <summary>The immediate-mode GUI: it keeps its colour and draws nothing.</summary>
+	/// <summary>The immediate-mode GUI: it keeps its colour and the textures drawn in this frame's OnGUI, and shows nothing.</summary>
 	public static class GUI
 	{
 		public static Color color = Color.white;
+		public static readonly List<Texture> Drawn = new List<Texture>();
 
 		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode)
 		{
+			Drawn.Add(image);
 		}
 	}
 

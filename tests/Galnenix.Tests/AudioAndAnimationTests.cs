@@ -31,6 +31,7 @@ public class AudioAndAnimationTests : Scene
 		Assert.Equal(0f, source.time);
 		Assert.False(stop.IsSuccessful);
 		Assert.True(other.isPlaying);
+		Assert.Equal(1f, other.OneShotVolumeScale);
 	}
 
 	[Fact]

@@ -169,5 +169,9 @@ public class CameraAndLightTests : Scene
 		Host.RunUntil(1.1f);
 		Assert.Equal(1, Count(range));
 		Assert.Equal(5f, light.range);
+		// Once faded to black, the overlay stays drawn.
+		Host.RunFrames(1);
+		Assert.Single(GUI.Drawn);
+		Assert.Equal(1f, GUI.color.a);
 	}
 }

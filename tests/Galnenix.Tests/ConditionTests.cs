@@ -124,6 +124,8 @@ public class ConditionTests : Scene
 		Assert.True(Branch(last));
 		last.PlayerIds = new[] { 1 };
 		Assert.False(Branch(last));
+		last.PlayerIds = new[] { 2 };
+		Assert.False(Branch(last));
 
 		var address = Make<HavePublicAddressCondition>();
 		Assert.False(Branch(address));

@@ -122,6 +122,9 @@ public class EventTests : Scene
 		Assert.Equal(0, Count(focus));
 		Host.RunFrames(1);
 		Assert.Equal(1, Count(focus));
+		source.SendMessage("OnApplicationFocus", false);
+		Host.RunFrames(2);
+		Assert.Equal(1, Count(focus));
 
 		Assert.True(sender.DoActivateTrigger(null).IsSuccessful);
 		Assert.Equal(1, Count(save));

@@ -46,6 +46,13 @@ public class FlowTests : Scene
 		SetField(callBack, "ObjectsToCallBack", new[] { pulsed.gameObject });
 		callBack.DoActivateTrigger(null);
 		Assert.Equal(new[] { 4, 4, 2 }, Counts(pulsed, early, late));
+
+		// Off and on again within one pulse: the old loop ends, the new one pulses alone.
+		pulse.DoActivateTrigger(null);
+		pulse.DoActivateTrigger(null);
+		pulse.DoActivateTrigger(null);
+		Host.RunUntil(4.8f);
+		Assert.Equal(7, Count(pulsed));
 	}
 
 	[Fact]

@@ -124,7 +124,7 @@ public class JointAndColliderTests : Scene
 		var sharedChange = Make<ChangeColliderSharedMaterial>(m =>
 		{
 			m.SharedMaterial = new PhysicColliderMaterial { DynamicFriction = 0.3f };
-			m.CollidersToAffect = new Collider[] { box, null };
+			m.CollidersToAffect = new Collider[] { sphere, box, null };
 			m.GameObjectsToTriggerWhenFailed = new[] { failed.gameObject };
 		});
 		Activate(start, failed, sharedChange, settings.transform);

@@ -35,7 +35,8 @@ public class MaterialAndRendererTests : Scene
 		var bulb = Add<Renderer>(Object("Bulb"));
 		bulb.transform.parent = lamp.transform;
 		var ticker = Make<UpdateEvent>();
-		var behaviours = Make<ToggleBehaviourEnabled>(t => { t.Toggle = Galnenix.ToggleType.Off; t.GameObjectsToAffect = new[] { ticker.gameObject }; });
+		var behaviours = Make<ToggleBehaviourEnabled>(t => { t.Toggle = Galnenix.ToggleType.Off; t.GameObjectsToAffect = new[] { null, ticker.gameObject }; });
+		var monoBehaviours = Make<ToggleMonoBehaviourEnabled>(t => t.GameObjectsToAffect = new[] { null, ticker.gameObject });
 		var lights = Make<GameObjectRendererEnableToggle>(t =>
 		{
 			t.AffectChildrenRecursively = true;
@@ -52,8 +53,13 @@ public class MaterialAndRendererTests : Scene
 		Assert.False(lamp.enabled);
 		Assert.False(bulb.enabled);
 		Assert.False(ticker.enabled);
+		Assert.False(behaviours.IsSuccessful);
 		Host.RunFrames(2);
 		Assert.Equal(2, Count(ticker));
+		// An empty slot fails the performer; the GameObjects after it are still toggled.
+		Activate(monoBehaviours);
+		Assert.False(monoBehaviours.DoActivateTrigger(null).IsSuccessful);
+		Assert.True(ticker.enabled);
 	}
 
 	[Fact]

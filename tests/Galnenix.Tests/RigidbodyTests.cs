@@ -102,7 +102,7 @@ public class RigidbodyTests : Scene
 		var body = Make<Rigidbody>(b => b.rotation = Quaternion.Euler(0, 10, 0));
 		var stepper = Object("Stepper");
 		Add<MoveRigidbodyTowards>(stepper, m => { m.MaxDelta = 5; m.MoveToward = goal; m.RigidbodiesToAffect = new[] { body }; });
-		Add<MoveRotateRigidbodyTowards>(stepper, m => { m.MagnitudeDelta = 2; m.RotateToward = goal; m.RigidbodiesToAffect = new[] { body }; });
+		Add<MoveRotateRigidbodyTowards>(stepper, m => { m.MaxDelta = 2 * Mathf.Deg2Rad; m.RotateToward = goal; m.RigidbodiesToAffect = new[] { body }; });
 		var update = Make<UpdateEvent>(u => u.GameObjectsToTrigger = new[] { stepper });
 		var turn = Make<IncrementMoveRotate>(i => { i.AnglesIncrement = new Vector3(0, 15, 0); i.RigidbodiesToAffect = new[] { body }; });
 		var place = Make<MovePosition>(m => { m.Position = goal; m.RigidbodiesToAffect = new[] { body }; });

@@ -54,7 +54,8 @@ public class TransformTests : Scene
 		var change = Make<ChangeEulerAngles>(c => { c.EulerAngles = new Vector3(-1, 30, 400); c.TransformsToAffect.Add(set); });
 		var changeLocal = Make<ChangeLocalEulerAngles>(c => { c.LocalEulerAngles = new Vector3(-1, -1, 400); c.TransformsToAffect.Add(spun); });
 		var look = Make<LookAtMainCamera>(l => l.TransformsToAffect.Add(set));
-		Activate(increment, change, changeLocal, look);
+		var rotate = Make<RotateTowards>(r => { r.MaxDelta = 30; r.RotateToward = set; r.TransformsToAffect.Add(Object("Turned").transform); });
+		Activate(increment, change, changeLocal, look, rotate);
 
 		increment.DoActivateTrigger(null);
 		Assert.Equal(new Vector3(0, 10, 0), spun.eulerAngles);
@@ -70,6 +71,10 @@ public class TransformTests : Scene
 		Activate(camera);
 		Assert.True(look.DoActivateTrigger(null).IsSuccessful);
 		Assert.Equal(new Vector3(-1, 0, 0), set.forward);
+
+		// 30 degrees a trigger towards the other Transform's facing, here a yaw of 270.
+		rotate.DoActivateTrigger(null);
+		Assert.Equal(330f, rotate.TransformsToAffect[0].eulerAngles.y, 3);
 	}
 
 	[Fact]

@@ -19,7 +19,11 @@ public class ToggleBehaviourEnabled : Performer
 		
 		foreach ( GameObject gameObjectToAffect in GameObjectsToAffect )
 		{
-			if ( AffectChildrenRecursively )
+			if ( gameObjectToAffect == null )
+			{
+				result.AddResult(new TriggerResult(this, 0, false));
+			}
+			else if ( AffectChildrenRecursively )
 			{
 				Behaviour[] behaviours = gameObjectToAffect.GetComponentsInChildren<Behaviour>();
 				result.AddResult(ToggleBehaviour(behaviours));

@@ -21,6 +21,7 @@ public class PulseConduit : Performer
 	public float PulseInSeconds = 1;
 
 	private bool on = false;
+	private int pulses = 0;
 
     protected override TriggerResult OnActivatedByTrigger(object value = null)
     {
@@ -41,7 +42,8 @@ public class PulseConduit : Performer
 	/// </summary>
 	private IEnumerator TriggerGameObjectsPulsed(object value = null, params GameObject[] gameObjectsToAffect)
 	{
-		while (on)
+		int pulse = ++pulses;
+		while (on && pulse == pulses)
 		{
 			EntityUtility.TriggerGameObjectEntities(this, gameObjectsToAffect, value);
 			yield return new WaitForSeconds(PulseInSeconds);

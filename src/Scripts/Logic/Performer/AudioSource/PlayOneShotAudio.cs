@@ -9,7 +9,7 @@ using Galnenix;
 public class PlayOneShotAudio : AbstractAudioSourceEntity
 {
 	public AudioClip AudioClipToPlay;
-	public float VolumeScale;
+	public float VolumeScale = 1.0f;
 	
 	protected override TriggerResult Trigger( AudioSource audioSource )
 	{

@@ -14,7 +14,7 @@ public class ChangeColliderSharedMaterial : AbstractColliderEntity
 
     protected override TriggerResult Trigger(Collider collider)
     {
-        if(collider)
+        if(collider && collider.sharedMaterial)
         {
             PhysicMaterial material = collider.sharedMaterial;
             material.bounceCombine = SharedMaterial.BounceCombine;

@@ -29,7 +29,11 @@ public class ToggleMonoBehaviourEnabled : Performer
 		var totalResult = new TriggerResult (this, 0, true);
 		foreach (GameObject gameObject in GameObjectsToAffect)
 		{
-			if (AffectChildrenRecursively)
+			if (gameObject == null)
+			{
+				totalResult.AddResult (new TriggerResult (this, 0, false));
+			}
+			else if (AffectChildrenRecursively)
 			{
 				var coms = gameObject.GetComponentsInChildren<MonoBehaviour> ();
 				totalResult.AddResult (ToggleBehaviour (coms));

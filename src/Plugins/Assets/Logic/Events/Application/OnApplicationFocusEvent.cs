@@ -14,9 +14,10 @@ public class OnApplicationFocusEvent : BaseEvent
 	/// Raises the application focus event.
 	/// <para>Waits one frame before activating target output events.</para>
 	/// </summary>
-	public IEnumerator OnApplicationFocus()
+	public IEnumerator OnApplicationFocus(bool focusStatus)
 	{
 		yield return null;//wait one frame
-		ActivateEvent();
+		if (focusStatus)
+			ActivateEvent();
 	}
 }

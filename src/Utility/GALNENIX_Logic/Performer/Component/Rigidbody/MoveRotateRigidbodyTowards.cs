@@ -26,8 +26,8 @@ public class MoveRotateRigidbodyTowards : AbstractRigidbodyPerformer
 	{
 		if (rigidbodyToAffect && RotateToward)
 		{	
-			Vector3 rotation = Vector3.RotateTowards (rigidbodyToAffect.transform.eulerAngles, RotateToward.eulerAngles, MaxDelta, MagnitudeDelta);
-			rigidbodyToAffect.MoveRotation (Quaternion.Euler (rotation));
+			Vector3 rotation = Vector3.RotateTowards (rigidbodyToAffect.transform.forward, RotateToward.forward, MaxDelta, MagnitudeDelta);
+			rigidbodyToAffect.MoveRotation (Quaternion.LookRotation (rotation, Vector3.up));
 			return new TriggerResult (this, 0, true);
 		}
 		return new TriggerResult (this, 0, false);

@@ -29,7 +29,8 @@ public class FadeCameraBlack : Performer
 
     protected override TriggerResult OnActivatedByTrigger(object value = null)
     {
-        CreateTexture();
+        if (texture == null)
+            CreateTexture();
         done = false;
         return new TriggerResult(this, StartCoroutine(Fade(fromAlpha, toAlpha, fadeTime)));
     }
@@ -49,7 +50,7 @@ public class FadeCameraBlack : Performer
 
     public void OnGUI()
     {
-        if (texture != null && !done)
+        if (texture != null && (!done || textureAlpha > 0))
         {
             Color color = GUI.color;
             color.a = textureAlpha;

@@ -30,8 +30,8 @@ public class RotateTowards : AbstractTransformPerformer
 	{
 		if(transformToAffect && RotateToward)
 		{
-			Vector3 newRotation = Vector3.RotateTowards(transformToAffect.eulerAngles, RotateToward.eulerAngles, MaxDelta, MagnitudeDelta);
-			transformToAffect.eulerAngles = newRotation;
+			Vector3 newRotation = Vector3.RotateTowards(transformToAffect.forward, RotateToward.forward, MaxDelta * Mathf.Deg2Rad, MagnitudeDelta);
+			transformToAffect.forward = newRotation;
 			return new TriggerResult(this, 0.0f, true);
 		}
 		else 
