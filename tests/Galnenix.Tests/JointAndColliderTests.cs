@@ -141,5 +141,16 @@ public class JointAndColliderTests : Scene
 		sharedChange.DoActivateTrigger(null);
 		Assert.Equal(0.3f, box.sharedMaterial.dynamicFriction);
 		Assert.Equal(1, Count(failed));
+
+		// The engine computes a collider's bounds: setting them changes nothing, so it fails.
+		var bounds = Make<ChangeColliderBounds>(b =>
+		{
+			b.Bounds = new Galnenix.Bounds { Size = Vector3.one };
+			b.CollidersToAffect = new Collider[] { box };
+			b.GameObjectsToTriggerWhenFailed = new[] { failed.gameObject };
+		});
+		Activate(bounds);
+		bounds.DoActivateTrigger(null);
+		Assert.Equal(2, Count(failed));
 	}
 }

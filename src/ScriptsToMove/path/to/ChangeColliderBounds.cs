@@ -5,6 +5,7 @@ using UnityEngine;
 /// [GALNENIX Layer: PERFORMER]
 /// 
 /// Applies the entity's bounds values to a copy of a collider's bounds.
+/// The engine computes a collider's bounds and lets none be set, so the collider is unchanged and the result is a failure.
 /// </summary>
 [AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Collider/Variables/Change Collider Bounds")]
 [GalnenixLogicMenu("Performer/Component/Collider/Variables/Change Collider Bounds")]
@@ -22,7 +23,7 @@ public class ChangeColliderBounds : AbstractColliderEntity
             bounds.max = Bounds.Max;
             bounds.min = Bounds.Min;
             bounds.size = Bounds.Size;
-            return new TriggerResult(this, 0f, true); ;
+            return new TriggerResult(this, 0f, false); ;
         }
         return new TriggerResult(this, 0f, false);
     }
