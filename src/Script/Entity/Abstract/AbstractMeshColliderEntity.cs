@@ -13,13 +13,11 @@ public abstract class AbstractMeshColliderEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        MeshCollider meshCollider;
-        foreach (var item in MeshCollidersToAffect)
+        foreach (var meshCollider in MeshCollidersToAffect)
         {
-            meshCollider = item;
-            var collider = Trigger(meshCollider);
-            result.IsSuccessful &= collider.IsSuccessful;
-            result.TimeToExecute += collider.TimeToExecute;
+            var nextResult = Trigger(meshCollider);
+            result.IsSuccessful &= nextResult.IsSuccessful;
+            result.TimeToExecute += nextResult.TimeToExecute;
         }
 
         return result;

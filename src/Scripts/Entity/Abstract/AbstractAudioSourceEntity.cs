@@ -13,13 +13,11 @@ public abstract class AbstractAudioSourceEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        AudioSource audioSource;
-        foreach (var item in AudioSourcesToAffect)
+        foreach (var audioSource in AudioSourcesToAffect)
         {
-            audioSource = item;
-            var source = Trigger(audioSource);
-            result.IsSuccessful &= source.IsSuccessful;
-            result.TimeToExecute += source.TimeToExecute;
+            var nextResult = Trigger(audioSource);
+            result.IsSuccessful &= nextResult.IsSuccessful;
+            result.TimeToExecute += nextResult.TimeToExecute;
         }
 
         return result;

@@ -13,13 +13,11 @@ public abstract class AbstractCapsuleColliderEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        CapsuleCollider capsuleCollider;
-        foreach (var item in CapsuleColliders)
+        foreach (var capsuleCollider in CapsuleColliders)
         {
-            capsuleCollider = item;
-            var collider = Trigger(capsuleCollider);
-            result.IsSuccessful &= collider.IsSuccessful;
-            result.TimeToExecute += collider.TimeToExecute;
+            var nextResult = Trigger(capsuleCollider);
+            result.IsSuccessful &= nextResult.IsSuccessful;
+            result.TimeToExecute += nextResult.TimeToExecute;
         }
 
         return result;

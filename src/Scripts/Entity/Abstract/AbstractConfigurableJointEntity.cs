@@ -12,13 +12,11 @@ public abstract class AbstractConfigurableJointEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        ConfigurableJoint configurableJoint;
-        foreach (var item in ConfigurableJointsToAffect)
+        foreach (var configurableJoint in ConfigurableJointsToAffect)
         {
-            configurableJoint = item;
-            var config = Trigger(configurableJoint);
-            result.IsSuccessful &= config.IsSuccessful;
-            result.TimeToExecute += config.TimeToExecute;
+            var nextResult = Trigger(configurableJoint);
+            result.IsSuccessful &= nextResult.IsSuccessful;
+            result.TimeToExecute += nextResult.TimeToExecute;
         }
 
         return result;

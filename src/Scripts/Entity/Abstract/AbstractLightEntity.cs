@@ -13,10 +13,8 @@ public abstract class AbstractLightEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        Light light;
-        foreach (var item in LightsToAffect)
+        foreach (var light in LightsToAffect)
         {
-            light = item;
             var lightResult = Trigger(light);
             result.AddResult(lightResult);
         }

@@ -13,13 +13,11 @@ public abstract class AbstractParticleEmitterEntity : Performer
     {
         var result = new TriggerResult(this);
 
-        ParticleEmitter particleEmitter;
-        foreach (var item in ParticleEmittersToAffect)
+        foreach (var particleEmitter in ParticleEmittersToAffect)
         {
-            particleEmitter = item;
-            var emitter = Trigger(particleEmitter);
-            result.IsSuccessful &= emitter.IsSuccessful;
-            result.TimeToExecute += emitter.TimeToExecute;
+            var nextResult = Trigger(particleEmitter);
+            result.IsSuccessful &= nextResult.IsSuccessful;
+            result.TimeToExecute += nextResult.TimeToExecute;
         }
 
         return result;
