@@ -8,11 +8,11 @@ public abstract class AbstractGameObjectEntityToggle : AbstractGameObjectEntity
     protected abstract bool GetCurrent(GameObject target);
     protected abstract TriggerResult SetCurrent(GameObject target, bool current);
 
-    protected override TriggerResult Trigger(GameObject componentToToggle)
+    protected override TriggerResult Trigger(GameObject gameObjectToToggle)
     {
-        if (componentToToggle != null)
+        if (gameObjectToToggle != null)
         {
-            return ToggleGameObject(componentToToggle);
+            return ToggleGameObject(gameObjectToToggle);
         }
     
         return new TriggerResult(this, 0, false);

@@ -21,11 +21,11 @@ public abstract class AbstractAnimationStatePerformer : Performer
 		
 			foreach(string animationName in animationNames)
 			{
-				AnimationState animation = AnimationsToUse[animationName];
+				AnimationState state = AnimationsToUse[animationName];
 		
-				if(animation != null)
+				if(state != null)
 				{
-					overAllTriggerResult.AddResult(Trigger(animation, value));
+					overAllTriggerResult.AddResult(Trigger(state, value));
 				}
 			}
 			return overAllTriggerResult;

@@ -19,11 +19,11 @@ namespace Galnenix
 		protected TriggerResult ToggleRenderer(params Renderer[] renderersToToggle)
         {
             var result = new TriggerResult(this);
-            foreach (Renderer i in renderersToToggle)
+            foreach (Renderer renderer in renderersToToggle)
             {
-                bool current = GetCurrent(i);
+                bool current = GetCurrent(renderer);
                 bool toggle = ToggleUtility.GetToggle(Toggle, current);
-                result.AddResult(SetCurrent(i, toggle));
+                result.AddResult(SetCurrent(renderer, toggle));
             }
             return result;
         }

@@ -7,12 +7,12 @@ namespace Galnenix
 	{        
         protected override void SetCharacterJointSoftJointLimit(CharacterJoint characterJoint, SoftJointLimit softJointLimit)
         {
-            var lowAngularXLimit = characterJoint.lowTwistLimit;
-            lowAngularXLimit.bounciness = softJointLimit.Bounciness;
-            lowAngularXLimit.damper = softJointLimit.Damper;
-            lowAngularXLimit.limit = softJointLimit.Limit;
-            lowAngularXLimit.spring = softJointLimit.Spring;
-            characterJoint.lowTwistLimit = lowAngularXLimit;
+            var lowTwistLimit = characterJoint.lowTwistLimit;
+            lowTwistLimit.bounciness = softJointLimit.Bounciness;
+            lowTwistLimit.damper = softJointLimit.Damper;
+            lowTwistLimit.limit = softJointLimit.Limit;
+            lowTwistLimit.spring = softJointLimit.Spring;
+            characterJoint.lowTwistLimit = lowTwistLimit;
         }
         
 	}

@@ -7,12 +7,12 @@ namespace Galnenix
     {
         protected override void SetCharacterJointSoftJointLimit(CharacterJoint characterJoint, SoftJointLimit softJointLimit)
         {
-            var lowAngularXLimit = characterJoint.swing1Limit;
-            lowAngularXLimit.bounciness = softJointLimit.Bounciness;
-            lowAngularXLimit.damper = softJointLimit.Damper;
-            lowAngularXLimit.limit = softJointLimit.Limit;
-            lowAngularXLimit.spring = softJointLimit.Spring;
-            characterJoint.swing1Limit = lowAngularXLimit;
+            var swing1Limit = characterJoint.swing1Limit;
+            swing1Limit.bounciness = softJointLimit.Bounciness;
+            swing1Limit.damper = softJointLimit.Damper;
+            swing1Limit.limit = softJointLimit.Limit;
+            swing1Limit.spring = softJointLimit.Spring;
+            characterJoint.swing1Limit = swing1Limit;
         }
     }
 }

@@ -6,11 +6,11 @@ namespace Galnenix
         public ConfigurableJointDrive JointDrive;
         protected abstract void SetConfigurableJointDrive(ConfigurableJoint joint, ConfigurableJointDrive drive);
 		
-		protected override TriggerResult Trigger (ConfigurableJoint configrableJoint)
+		protected override TriggerResult Trigger (ConfigurableJoint configurableJoint)
 		{
-		    if (configrableJoint)
+		    if (configurableJoint)
 		    {
-		        SetConfigurableJointDrive(configrableJoint, JointDrive);
+		        SetConfigurableJointDrive(configurableJoint, JointDrive);
 		        return  new TriggerResult(this);
 		    }
             return new TriggerResult(this, 0f, false);

@@ -24,12 +24,12 @@ public class CoserpRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
 	
 	private IEnumerator CoserpPositions(Rigidbody rigidbodyToAffect, float timeToTraverseBetween, params Transform[] positions)
 	{
-		foreach(Transform transform in positions)
+		foreach(Transform target in positions)
 		{
-			if(transform == null)
+			if(target == null)
 				continue;
 			startPosition = rigidbodyToAffect.position;
-			yield return StartCoroutine(Move.CoserpRigidbody(rigidbodyToAffect, startPosition, transform.position,
+			yield return StartCoroutine(Move.CoserpRigidbody(rigidbodyToAffect, startPosition, target.position,
 				timeToTraverseBetween));
 		}
 	}

@@ -35,13 +35,13 @@ public class ToggleMonoBehaviourEnabled : Performer
 			}
 			else if (AffectChildrenRecursively)
 			{
-				var coms = gameObject.GetComponentsInChildren<MonoBehaviour> ();
-				totalResult.AddResult (ToggleBehaviour (coms));
+				var behaviours = gameObject.GetComponentsInChildren<MonoBehaviour> ();
+				totalResult.AddResult (ToggleBehaviour (behaviours));
 			}
 			else
 			{
-				var com = gameObject.GetComponents<MonoBehaviour> ();
-				totalResult.AddResult (ToggleBehaviour (com));
+				var behaviours = gameObject.GetComponents<MonoBehaviour> ();
+				totalResult.AddResult (ToggleBehaviour (behaviours));
 			}
 		}
 		return totalResult;

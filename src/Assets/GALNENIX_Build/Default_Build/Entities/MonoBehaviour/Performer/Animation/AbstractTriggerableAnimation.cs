@@ -24,20 +24,20 @@ public abstract class AbstractTriggerableAnimation : AbstractAnimationEntity
     /// <summary>
     /// Call the Trigger method by passing in targets for the location if the performer isn't located on the target object.
     /// </summary>
-    /// <param name="component">
+    /// <param name="animation">
     /// A <see cref="Animation"/>
     /// </param>
     /// <returns>
     /// A <see cref="TriggerResult"/>
     /// </returns>
-    protected override TriggerResult Trigger(Animation component)
+    protected override TriggerResult Trigger(Animation animation)
     {
-        if (component != null)
+        if (animation != null)
         {
             var result = new TriggerResult(this, 0, true);
-            foreach (var animation in AnimationsToUse)
+            foreach (var animationToUse in AnimationsToUse)
             {
-                result.AddResult(UseAnimation(component, animation));
+                result.AddResult(UseAnimation(animation, animationToUse));
             }
             return result;
         }

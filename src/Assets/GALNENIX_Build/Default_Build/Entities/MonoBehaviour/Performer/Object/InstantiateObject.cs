@@ -96,10 +96,10 @@ public class InstantiateObject : AbstractObjectEntity
     {
         if (position.UseScale)
         {
-            var instantiateScale = instantiatedGameObject.transform;
-            if (instantiateScale != null)
+            var instantiatedTransform = instantiatedGameObject.transform;
+            if (instantiatedTransform != null)
             {
-                instantiateScale.localScale = position.GetSpawnScale();
+                instantiatedTransform.localScale = position.GetSpawnScale();
             }
             else
             {

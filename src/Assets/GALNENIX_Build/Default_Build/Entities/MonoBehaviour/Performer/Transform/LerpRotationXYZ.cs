@@ -15,15 +15,15 @@ public class LerpRotationXYZ : AbstractTransformPerformer
     private float speed = 1.0f;
     #endregion
     #region All-Other-Fields
-    private Vector3 positionToStartFrom = Vector3.zero;
+    private Vector3 rotationToStartFrom = Vector3.zero;
     #endregion
     #region Methods
     protected override TriggerResult Trigger(Transform transformToAffect)
     {
         if (transformToAffect != null)
         {
-            positionToStartFrom = transformToAffect.eulerAngles;
-            transformToAffect.LerpRotation(positionToStartFrom, rotationToLerpToward, UnityEngine.Time.deltaTime * speed);
+            rotationToStartFrom = transformToAffect.eulerAngles;
+            transformToAffect.LerpRotation(rotationToStartFrom, rotationToLerpToward, UnityEngine.Time.deltaTime * speed);
             return new TriggerResult(this, 0f, true);
         }
         return new TriggerResult(this, 0f, false);

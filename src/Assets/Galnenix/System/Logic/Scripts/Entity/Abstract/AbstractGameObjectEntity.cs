@@ -20,9 +20,9 @@ public abstract class AbstractGameObjectEntity : Performer
     protected override TriggerResult OnActivatedByTrigger(object value = null)
     {
         var result = new TriggerResult(this);
-        foreach (var gameObject in GameObjectsToAffect)
+        foreach (var target in GameObjectsToAffect)
         {
-            result.AddResult(Trigger(gameObject));
+            result.AddResult(Trigger(target));
         }
 
         if (value != null)
@@ -39,9 +39,9 @@ public abstract class AbstractGameObjectEntity : Performer
     /// <param name="value">Value passed in from the sender</param>
     TriggerResult TriggerValue(object value)
     {
-        var gameObject = GameObjectUtility.GetGameObject(value);
-        if (gameObject)
-            return Trigger(gameObject);
+        var target = GameObjectUtility.GetGameObject(value);
+        if (target)
+            return Trigger(target);
 
         return new TriggerResult(this, 0, false);
     }

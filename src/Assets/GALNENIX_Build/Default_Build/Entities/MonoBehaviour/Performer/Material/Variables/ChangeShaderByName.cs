@@ -19,12 +19,12 @@ public class ChangeShaderByName : AbstractMaterialEntity
     {
         if (material && !string.IsNullOrEmpty(ShaderName))
         {
-            return FindShader(material);
+            return SetShader(material);
         }
         return new TriggerResult(this, 0, false);
     }
 
-    private TriggerResult FindShader(Material material)
+    private TriggerResult SetShader(Material material)
     {
         Shader shader = Shader.Find(ShaderName);
         if (shader)

@@ -38,13 +38,13 @@ public class HermiteRigidbodyTowardsOverTime : AbstractRigidbodyPerformer
     #endregion
     private IEnumerator HermitePositions(Rigidbody rigidbodyToAffect, float timeToTraverseBetween, params Transform[] positions)
     {
-        foreach (var transform in positions)
+        foreach (var target in positions)
         {
-            if (transform == null)
+            if (target == null)
                 continue;
             startPosition = rigidbodyToAffect.position;
 
-            yield return StartCoroutine(Move.HermiteRigidbody(rigidbodyToAffect, startPosition, transform.position, timeToTraverseBetween));
+            yield return StartCoroutine(Move.HermiteRigidbody(rigidbodyToAffect, startPosition, target.position, timeToTraverseBetween));
         }
     }
     #endregion

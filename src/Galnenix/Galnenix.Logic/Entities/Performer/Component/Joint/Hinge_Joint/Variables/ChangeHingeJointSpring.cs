@@ -31,11 +31,11 @@ public class ChangeHingeJointSpring : AbstractHingeJointEntity
 	{
 		if(hingeJoint)
 		{
-			JointSpring joint = hingeJoint.spring;
-			joint.damper = Damper;
-			joint.spring = Spring;
-			joint.targetPosition = TargetPosition;
-			hingeJoint.spring = joint;
+			JointSpring spring = hingeJoint.spring;
+			spring.damper = Damper;
+			spring.spring = Spring;
+			spring.targetPosition = TargetPosition;
+			hingeJoint.spring = spring;
 			return new TriggerResult(this, 0, true);
 		}
 
