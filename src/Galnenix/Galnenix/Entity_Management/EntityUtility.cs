@@ -51,7 +51,7 @@ namespace Galnenix
 
 
 		/// <summary>
-		/// Gets the components in GameObject that implement the Entity interface, cnds if we've already checked for them.
+		/// Gets the components in GameObject that implement the Entity interface, using the cache if we've already checked for them.
 		/// </summary>
 		/// <returns>An array of <see cref="Entity" />.</returns>
 		public static IEnumerable<Entity> GetEntities(GameObject targetGameObject)
@@ -73,7 +73,7 @@ namespace Galnenix
 		}
 
 		/// <summary>
-		/// Gets the components in the children of GameObject that implement the Entity interface, cnds if we've already checked for them.
+		/// Gets the components in the children of GameObject that implement the Entity interface, using the cache if we've already checked for them.
 		/// </summary>
 		/// <returns>An array of <see cref="Entity" />.</returns>
 		public static IEnumerable<Entity> GetEntitiesInChildren(GameObject targetGameObject)
@@ -96,7 +96,7 @@ namespace Galnenix
 		}
 
 		/// <summary>
-		/// Gets the components in the parents of GameObject that implement the Entity interface, cnds if we've already checked for them.
+		/// Gets the components in the parents of GameObject that implement the Entity interface, using the cache if we've already checked for them.
 		/// </summary>
 		/// <param name="targetGameObject">The target GameObject</param>
 		/// <returns>An array of <see cref="Entity" />.</returns>

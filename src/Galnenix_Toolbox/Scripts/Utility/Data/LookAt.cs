@@ -7,7 +7,7 @@ namespace Galnenix
     {
         public Transform Transform;
         public Transform TransformToLookAt;
-        public Vector3 WorldUp = new Vector3(0f, 1f, 0f);
+        public Vector3 WorldUp = Vector3.up;
 
         public LookAt () { }
     }

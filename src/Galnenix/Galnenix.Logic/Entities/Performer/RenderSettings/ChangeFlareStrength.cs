@@ -22,6 +22,6 @@ public class ChangeFlareStrength : Performer
     protected override TriggerResult OnActivatedByTrigger(object value)
     {
         RenderSettings.flareStrength = Strength;
-        return new TriggerResult(this, 0f, true);;
+        return new TriggerResult(this, 0f, true);
     }
 }

@@ -13,7 +13,7 @@ public class IncrementMoveRotate : AbstractRigidbodyPerformer
     /// <summary>
     /// How many degrees to rotate the rigidbody each time this entity is triggered.
     /// </summary>
-    public Vector3 AnglesIncrement = new Vector3(0F, 0F, 0F);
+    public Vector3 AnglesIncrement = Vector3.zero;
 
     /// <param name="rigidbodyToAffect">The rigidbody that is going to be incremented by the value specified in the AnglesIncrement field.</param>
     /// <returns>True if the rigidbody is not null and AnglesIncrement is not zero.</returns>

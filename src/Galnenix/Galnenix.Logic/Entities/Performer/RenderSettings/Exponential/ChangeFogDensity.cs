@@ -23,7 +23,7 @@ public class ChangeFogDensity : Performer
     {
         RenderSettings.fogDensity = Density;
         this.DisplayWarning();
-        return new TriggerResult(this, 0f, true);;
+        return new TriggerResult(this, 0f, true);
     }
 
     private void DisplayWarning()

@@ -23,7 +23,7 @@ public class ChangeFogEndDistance : Performer
     {
         RenderSettings.fogEndDistance = Distance;
         this.DisplayWarning();
-        return new TriggerResult(this, 0f, true);;
+        return new TriggerResult(this, 0f, true);
     }
 
     private void DisplayWarning()

@@ -2,7 +2,7 @@ using UnityEngine;
 using Galnenix;
 
 /// <summary>
-/// Provinces an entity for Toggling Hinge Joints.
+/// Provides an entity for Toggling Hinge Joints.
 /// </summary>
 public abstract class AbstractHingeJointEntityToggle : AbstractHingeJointEntity
 {

@@ -8,7 +8,7 @@ public class TeleportTransform : AbstractTransformPerformer
     public Transform Parent;
     public Vector3 Position;
     public Vector3 Rotation;
-    public Vector3 LocalScale = new Vector3(1, 1, 1);
+    public Vector3 LocalScale = Vector3.one;
 
     protected override TriggerResult Trigger(Transform transformToAffect)
     {

@@ -23,7 +23,7 @@ public class ChangeColliderBounds : AbstractColliderEntity
             bounds.max = Bounds.Max;
             bounds.min = Bounds.Min;
             bounds.size = Bounds.Size;
-            return new TriggerResult(this, 0f, false); ;
+            return new TriggerResult(this, 0f, false);
         }
         return new TriggerResult(this, 0f, false);
     }

@@ -24,7 +24,7 @@ public class ChangeColliderMaterial : AbstractColliderEntity
             material.frictionCombine = Material.FrictionCombine;
             material.frictionDirection = Material.FrictionDirection;
             material.frictionDirection2 = Material.FrictionDirection2;
-            return new TriggerResult(this, 0f, true); ;
+            return new TriggerResult(this, 0f, true);
         }
         return new TriggerResult(this, 0f, false);
     }

@@ -24,7 +24,7 @@ public class ChangeColliderSharedMaterial : AbstractColliderEntity
             material.frictionCombine = SharedMaterial.FrictionCombine;
             material.frictionDirection = SharedMaterial.FrictionDirection;
             material.frictionDirection2 = SharedMaterial.FrictionDirection2;
-            return new TriggerResult(this, 0f, true); ;
+            return new TriggerResult(this, 0f, true);
         }
         return new TriggerResult(this, 0f, false);
     }

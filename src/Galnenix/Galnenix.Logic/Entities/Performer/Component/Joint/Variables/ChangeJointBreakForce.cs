@@ -25,7 +25,7 @@ public class ChangeJointBreakForce : AbstractJointEntity
         if(joint)
         {
             joint.breakForce = this.BreakForce;
-            return new TriggerResult(this, 0f, true); ;
+            return new TriggerResult(this, 0f, true);
         }
         return new TriggerResult(this, 0f, false);
     }

@@ -11,7 +11,7 @@ public class IncrementEulerAngles : AbstractTransformPerformer
 	/// <summary>
 	/// Rotates a <see cref="Transform"/> <see cref="EulerAnglesIncrement"/> degrees.
 	/// </summary>
-	public Vector3 EulerAnglesIncrement = new Vector3(0, 0, 0);
+	public Vector3 EulerAnglesIncrement = Vector3.zero;
 
 	/// <inheritdoc cref="Transform.eulerAngles"/>
 	/// <remarks>Make sure <see cref="Transform.rotation"/> has been updated.</remarks>

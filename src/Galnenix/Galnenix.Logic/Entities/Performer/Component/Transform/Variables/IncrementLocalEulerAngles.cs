@@ -10,7 +10,7 @@ public class IncrementLocalEulerAngles : AbstractTransformPerformer
 {
 	/// <inheritdoc cref="Transform.localEulerAngles"/>
 	/// <remarks>Make sure <see cref="Transform.localRotation"/> has been updated.</remarks>
-	public Vector3 EulerAnglesIncrement = new Vector3(0, 0, 0);
+	public Vector3 EulerAnglesIncrement = Vector3.zero;
 
 	/// <inheritdoc cref="EulerAnglesIncrement"/>
 	protected override TriggerResult Trigger(Transform transformToAffect)

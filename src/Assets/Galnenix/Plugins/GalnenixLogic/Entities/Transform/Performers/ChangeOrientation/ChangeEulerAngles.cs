@@ -5,7 +5,7 @@ using Galnenix;
 [AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Transform/Variables/Change Euler Angles")]
 public class ChangeEulerAngles : AbstractTransformPerformer
 {
-    public Vector3 EulerAngles = new Vector3(0, 0, 0);
+    public Vector3 EulerAngles = Vector3.zero;
 
     protected override TriggerResult Trigger(Transform transformToAffect)
     {
@@ -15,9 +15,7 @@ public class ChangeEulerAngles : AbstractTransformPerformer
             float y = ClampValueBetween0And360(transformToAffect.eulerAngles.y, EulerAngles.y);
             float z = ClampValueBetween0And360(transformToAffect.eulerAngles.z, EulerAngles.z);
 
-            var eulerAngles = new Vector3(x, y, z);
-
-            transformToAffect.eulerAngles = eulerAngles;
+            transformToAffect.eulerAngles = new Vector3(x, y, z);
 
             return new TriggerResult(this, 0, true);
         }

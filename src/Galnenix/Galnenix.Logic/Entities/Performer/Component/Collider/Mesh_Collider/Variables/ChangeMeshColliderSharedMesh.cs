@@ -25,7 +25,7 @@ public class ChangeMeshColliderSharedMesh : AbstractMeshColliderEntity
         if(meshCollider)
         {
             meshCollider.sharedMesh = this.SharedMesh;
-            return new TriggerResult(this, 0f, true); ;
+            return new TriggerResult(this, 0f, true);
         }
         return new TriggerResult(this, 0f, false);
     }

@@ -2,7 +2,7 @@ using Galnenix;
 using UnityEngine;
 
 /// <summary>
-/// Used to apply torque to a rigidbody at a direction. This is different from the Toque GameObject Performer in that it provides
+/// Used to apply torque to a rigidbody at a direction. This is different from the Torque GameObject Performer in that it provides
 /// the ForceMode.* selection so batchers can apply said forces
 /// </summary>
 [AddComponentMenu("GALNENIX Toolbox/GALNENIX Logic/Performer/Component/Rigidbody/Add Torque")]
