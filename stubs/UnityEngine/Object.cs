@@ -91,9 +91,9 @@ namespace UnityEngine
 					behaviour.Call("OnDisable");
 				behaviour.Call("OnDestroy");
 			}
-			var component2 = obj as Component;
-			if (component2 != null)
-				component2.gameObject.Components.Remove(component2);
+			var ownedComponent = obj as Component;
+			if (ownedComponent != null)
+				ownedComponent.gameObject.Components.Remove(ownedComponent);
 			obj.destroyed = true;
 		}
 

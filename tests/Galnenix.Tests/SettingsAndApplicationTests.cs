@@ -15,8 +15,8 @@ public class SettingsAndApplicationTests : Scene
 			m.FogMode = FogMode.Exponential;
 			m.GameObjectsToTrigger = new[] { density.gameObject, fog.gameObject, ambient.gameObject };
 		});
-		var start = Make<ChangeFogStartDistance>(s => s.Distance = 20);
-		Activate(fog, density, lights, ambient, mode, start);
+		var fogStart = Make<ChangeFogStartDistance>(s => s.Distance = 20);
+		Activate(fog, density, lights, ambient, mode, fogStart);
 
 		Assert.Equal("", Log(() => mode.DoActivateTrigger(null)));
 		Assert.Equal(FogMode.Exponential, RenderSettings.fogMode);
@@ -25,7 +25,7 @@ public class SettingsAndApplicationTests : Scene
 		Assert.Equal(Color.white, RenderSettings.ambientLight);
 		Assert.Equal(4, QualitySettings.pixelLightCount);
 
-		Assert.Contains("Warning: Changing fog start distance to 20", Log(() => start.DoActivateTrigger(null)));
+		Assert.Contains("Warning: Changing fog start distance to 20", Log(() => fogStart.DoActivateTrigger(null)));
 		Assert.Equal(20, RenderSettings.fogStartDistance);
 	}
 
